@@ -828,11 +828,11 @@ namespace ZalreRel
                     // The path is built from the startup folder, not from the LogFilePath setting,
                     // which is read later in this method. Changing logpathtxt does not move this
                     // file.
-                    if (System.IO.File.Exists(Application.StartupPath + "\\LogFile\\W.txt"))
+                    if (System.IO.File.Exists(Application.StartupPath + "\\userCount.txt"))
                     {
                         string ll = "0";
 
-                        ll = System.IO.File.ReadAllText(Application.StartupPath + "\\LogFile\\W.txt");
+                        ll = System.IO.File.ReadAllText(Application.StartupPath + "\\userCount.txt");
 
 
                         int counter = 0;
@@ -854,10 +854,9 @@ namespace ZalreRel
                     }
                     else
                     {
-                        // A missing file is created holding "0". If the LogFile folder itself is
-                        // missing, WriteAllText throws, the catch swallows it, and label55 keeps
-                        // its earlier text because the next line is skipped.
-                        System.IO.File.WriteAllText(Application.StartupPath + "\\LogFile\\W.txt", "0".ToString());
+                        // A missing file is created holding "0", the count that JaldaRo's
+                        // CounterFileWriter then raises.
+                        System.IO.File.WriteAllText(Application.StartupPath + "\\userCount.txt", "0".ToString());
                         label55.Text = "Current Counter :- " + "0".ToString();
                     }
                 }
@@ -867,13 +866,13 @@ namespace ZalreRel
 
                 try
                 {
-                    // Same handling for C.txt and label56. The two files have separate try blocks,
+                    // Same handling for PrintuserCount.txt and label56. The two files have separate try blocks,
                     // so a failure with one still leaves the other's label set.
-                    if (System.IO.File.Exists(Application.StartupPath + "\\LogFile\\C.txt"))
+                    if (System.IO.File.Exists(Application.StartupPath + "\\PrintuserCount.txt"))
                     {
                         string ll = "0";
 
-                        ll = System.IO.File.ReadAllText(Application.StartupPath + "\\LogFile\\C.txt");
+                        ll = System.IO.File.ReadAllText(Application.StartupPath + "\\PrintuserCount.txt");
 
 
                         int counter1 = 0;
@@ -891,7 +890,7 @@ namespace ZalreRel
                     }
                     else
                     {
-                        System.IO.File.WriteAllText(Application.StartupPath + "\\LogFile\\C.txt", "0".ToString());
+                        System.IO.File.WriteAllText(Application.StartupPath + "\\PrintuserCount.txt", "0".ToString());
                         label56.Text = "Current Counter :- " + "0".ToString();
                     }
                 }
@@ -1010,7 +1009,7 @@ namespace ZalreRel
 
 
                     // Rows are applied in table order. Each branch just overwrites its control, so
-                    // with two rows of the same Paramname the later row wins.
+                    // with two rows of the same Key the later row wins.
                     for (int i = 0; i < dtable.Rows.Count; i++)
                     {
 
@@ -1023,17 +1022,17 @@ namespace ZalreRel
                             // Names match ignoring case and outer white space on both sides, so a
                             // row named "defaultchainprinter " matches. Inner spaces are kept, so
                             // "Default Chain Printer" does not match.
-                            if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "DefaultChainPrinter".ToString().ToLower().Trim())
+                            if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "DefaultChainPrinter".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     printernamecombo.SelectedIndex = 0;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     printernamecombo.SelectedIndex = 0;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     printernamecombo.SelectedIndex = 0;
                                 }
@@ -1048,7 +1047,7 @@ namespace ZalreRel
                                     // blank "none" item.
                                     for (int j = 0; j < printernamecombo.Items.Count; j++)
                                     {
-                                        if (printernamecombo.GetItemText(printernamecombo.Items[j]).ToString().Trim().ToLower() == dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim())
+                                        if (printernamecombo.GetItemText(printernamecombo.Items[j]).ToString().Trim().ToLower() == dtable.Rows[i]["Value"].ToString().ToLower().Trim())
                                         {
                                             printernamecombo.SelectedIndex = j;
 
@@ -1073,17 +1072,17 @@ namespace ZalreRel
                             // Same lookup for papersize, over items that must already be in the
                             // list. Unlike the printer block, its catch leaves the selection as it
                             // was.
-                            if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "papersize".ToString().ToLower().Trim())
+                            if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "papersize".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     papersizetxt.SelectedIndex = 0;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     papersizetxt.SelectedIndex = 0;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     papersizetxt.SelectedIndex = 0;
                                 }
@@ -1093,7 +1092,7 @@ namespace ZalreRel
 
                                     for (int g = 0; g < papersizetxt.Items.Count; g++)
                                     {
-                                        if (papersizetxt.GetItemText(papersizetxt.Items[g]).ToString().Trim().ToLower() == dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim())
+                                        if (papersizetxt.GetItemText(papersizetxt.Items[g]).ToString().Trim().ToLower() == dtable.Rows[i]["Value"].ToString().ToLower().Trim())
                                         {
                                             papersizetxt.SelectedIndex = g;
 
@@ -1119,17 +1118,17 @@ namespace ZalreRel
                             // A blank or unmatched value leaves whatsapplogic with no selection
                             // (-1). This block has its own try, separate from the long chain
                             // below.
-                            if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "whatsapplogic".ToString().ToLower().Trim())
+                            if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "whatsapplogic".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsapplogic.SelectedIndex = -1;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsapplogic.SelectedIndex = -1;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whatsapplogic.SelectedIndex = -1;
                                 }
@@ -1139,7 +1138,7 @@ namespace ZalreRel
 
                                     for (int j = 0; j < whatsapplogic.Items.Count; j++)
                                     {
-                                        if (whatsapplogic.GetItemText(whatsapplogic.Items[j]).ToString().Trim().ToLower() == dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim())
+                                        if (whatsapplogic.GetItemText(whatsapplogic.Items[j]).ToString().Trim().ToLower() == dtable.Rows[i]["Value"].ToString().ToLower().Trim())
                                         {
                                             whatsapplogic.SelectedIndex = j;
 
@@ -1162,28 +1161,28 @@ namespace ZalreRel
                         {
                             // The long else-if chain starts here. At most one branch runs per row,
                             // and every row still goes on to the groupBox passes after the chain.
-                            if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "PdfToImageFormat".ToString().ToLower().Trim())
+                            if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "PdfToImageFormat".ToString().ToLower().Trim())
                             {
                                 // Stored code to combo index: "v" gives 0, "h" gives 1, and
                                 // anything else, blank included, gives 2. The item order in the
                                 // combo must keep that layout.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsapppdftoimagecombo.SelectedIndex = 2;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsapppdftoimagecombo.SelectedIndex = 2;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whatsapppdftoimagecombo.SelectedIndex = 2;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "v")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "v")
                                 {
                                     whatsapppdftoimagecombo.SelectedIndex = 0;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "h")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "h")
                                 {
                                     whatsapppdftoimagecombo.SelectedIndex = 1;
                                 }
@@ -1193,36 +1192,36 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "checksetforegroundwindow".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "checksetforegroundwindow".ToString().ToLower().Trim())
                             {
                                 // Boolean rule shared by the window-handling boxes from here
                                 // through senddownupenter. Only "true" or "false" after trimming
                                 // and lowercasing is read as such. Blank or anything else, such as
                                 // "1" or "yes", falls back to ticked, matching the ticks set at
                                 // the top.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checksetforegroundwindow.Checked = true;
 
 
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checksetforegroundwindow.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checksetforegroundwindow.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checksetforegroundwindow.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checksetforegroundwindow.Checked = false;
 
@@ -1235,29 +1234,29 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "checkisvisible".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "checkisvisible".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkisvisible.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkisvisible.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checkisvisible.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checkisvisible.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checkisvisible.Checked = false;
 
@@ -1270,29 +1269,29 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "checkisminimized".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "checkisminimized".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkisminimized.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkisminimized.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checkisminimized.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checkisminimized.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checkisminimized.Checked = false;
 
@@ -1305,29 +1304,29 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "screstore".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "screstore".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     screstore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     screstore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     screstore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     screstore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     screstore.Checked = false;
 
@@ -1341,29 +1340,29 @@ namespace ZalreRel
                             }
 
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "scmaximize".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "scmaximize".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     scmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     scmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     scmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     scmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     scmaximize.Checked = false;
 
@@ -1375,29 +1374,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "scminimize".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "scminimize".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     scminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     scminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     scminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     scminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     scminimize.Checked = false;
 
@@ -1409,29 +1408,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "swrestore".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "swrestore".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     swrestore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     swrestore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     swrestore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     swrestore.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     swrestore.Checked = false;
 
@@ -1443,29 +1442,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "swminimize".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "swminimize".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     swminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     swminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     swminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     swminimize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     swminimize.Checked = false;
 
@@ -1477,29 +1476,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "swmaximize".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "swmaximize".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     swmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     swmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     swmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     swmaximize.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     swmaximize.Checked = false;
 
@@ -1511,29 +1510,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "issendmessage".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "issendmessage".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     issendmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     issendmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     issendmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     issendmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     issendmessage.Checked = false;
 
@@ -1545,29 +1544,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "ispostmessage".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "ispostmessage".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     ispostmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     ispostmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     ispostmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     ispostmessage.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     ispostmessage.Checked = false;
 
@@ -1579,29 +1578,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "sendkeyenter".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "sendkeyenter".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sendkeyenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sendkeyenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     sendkeyenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     sendkeyenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     sendkeyenter.Checked = false;
 
@@ -1613,29 +1612,29 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "senddownupenter".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "senddownupenter".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     senddownupenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     senddownupenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     senddownupenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     senddownupenter.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     senddownupenter.Checked = false;
 
@@ -1647,32 +1646,32 @@ namespace ZalreRel
 
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "mouseclickbeforestart".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "mouseclickbeforestart".ToString().ToLower().Trim())
                             {
                                 // mouseclickbeforestart falls back to unticked, unlike the
                                 // window-handling boxes above. Only an explicit "true" turns it
                                 // on.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     mouseclickbeforestart.Checked = false;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     mouseclickbeforestart.Checked = false;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     mouseclickbeforestart.Checked = false;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     mouseclickbeforestart.Checked = true;
 
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     mouseclickbeforestart.Checked = false;
 
@@ -1685,7 +1684,7 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadprocessstarttxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadprocessstarttxt".ToString().ToLower().Trim())
                             {
 
                                 // Numeric rule for the delay fields: the value is parsed with
@@ -1696,21 +1695,21 @@ namespace ZalreRel
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadprocessstarttxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadprocessstarttxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadprocessstarttxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadprocessstarttxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadprocessstarttxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1723,27 +1722,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadmouseclicktxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadmouseclicktxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadmouseclicktxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadmouseclicktxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadmouseclicktxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadmouseclicktxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadmouseclicktxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1756,7 +1755,7 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "mousepointy".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "mousepointy".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -1764,21 +1763,21 @@ namespace ZalreRel
 
                                     // The mouse point fields use the same numeric rule but fall
                                     // back to 200, not 500.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         mousepointy.Text = "200";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         mousepointy.Text = "200";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         mousepointy.Text = "200";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        mousepointy.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        mousepointy.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1791,27 +1790,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "mousepointx".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "mousepointx".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         mousepointx.Text = "200";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         mousepointx.Text = "200";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         mousepointx.Text = "200";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        mousepointx.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        mousepointx.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1824,27 +1823,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadswminimizetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadswminimizetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadswminimizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadswminimizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadswminimizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadswminimizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadswminimizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1857,27 +1856,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadswmaximizetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadswmaximizetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadswmaximizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadswmaximizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadswmaximizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadswmaximizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadswmaximizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1890,27 +1889,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadswrestoretxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadswrestoretxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadswrestoretxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadswrestoretxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadswrestoretxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadswrestoretxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadswrestoretxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1923,27 +1922,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadscminimizetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadscminimizetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadscminimizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadscminimizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadscminimizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadscminimizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadscminimizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1957,7 +1956,7 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "createdwaittimetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "createdwaittimetxt".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -1965,21 +1964,21 @@ namespace ZalreRel
 
                                     // createdwaittimetxt uses the same numeric rule with a
                                     // fallback of 20.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         createdwaittimetxt.Text = "20";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         createdwaittimetxt.Text = "20";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         createdwaittimetxt.Text = "20";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        createdwaittimetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        createdwaittimetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -1993,27 +1992,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadscmaximizetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadscmaximizetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadscmaximizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadscmaximizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadscmaximizetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadscmaximizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadscmaximizetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2026,27 +2025,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadscrestoretxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadscrestoretxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadscrestoretxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadscrestoretxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadscrestoretxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadscrestoretxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadscrestoretxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2060,27 +2059,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadcheckisminimizedtxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadcheckisminimizedtxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadcheckisminimizedtxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadcheckisminimizedtxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadcheckisminimizedtxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadcheckisminimizedtxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadcheckisminimizedtxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2094,27 +2093,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadcheckisvisibletxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadcheckisvisibletxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadcheckisvisibletxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadcheckisvisibletxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadcheckisvisibletxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadcheckisvisibletxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadcheckisvisibletxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2128,27 +2127,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadchecksetforegroundwindowtxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadchecksetforegroundwindowtxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadchecksetforegroundwindowtxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadchecksetforegroundwindowtxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadchecksetforegroundwindowtxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadchecksetforegroundwindowtxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadchecksetforegroundwindowtxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2162,27 +2161,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforeimagecopytxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforeimagecopytxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforeimagecopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforeimagecopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforeimagecopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforeimagecopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforeimagecopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2196,27 +2195,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadafterimagecopytxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadafterimagecopytxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadafterimagecopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadafterimagecopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadafterimagecopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadafterimagecopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadafterimagecopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2230,27 +2229,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforeimagepastetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforeimagepastetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforeimagepastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforeimagepastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforeimagepastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforeimagepastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforeimagepastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2264,27 +2263,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadafterimagepastetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadafterimagepastetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadafterimagepastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadafterimagepastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadafterimagepastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadafterimagepastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadafterimagepastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2298,27 +2297,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforecaptioncopytxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforecaptioncopytxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforecaptioncopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforecaptioncopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforecaptioncopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforecaptioncopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforecaptioncopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2332,27 +2331,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadaftercaptioncopytxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadaftercaptioncopytxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftercaptioncopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftercaptioncopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadaftercaptioncopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadaftercaptioncopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadaftercaptioncopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2365,27 +2364,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforecaptionpastetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforecaptionpastetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforecaptionpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforecaptionpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforecaptionpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforecaptionpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforecaptionpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2399,27 +2398,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadaftercaptionpastetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadaftercaptionpastetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftercaptionpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftercaptionpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadaftercaptionpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadaftercaptionpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadaftercaptionpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2434,27 +2433,27 @@ namespace ZalreRel
                             }
 
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforemsgcopytxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforemsgcopytxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforemsgcopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforemsgcopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforemsgcopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforemsgcopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforemsgcopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2468,27 +2467,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadaftermsgcopytxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadaftermsgcopytxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftermsgcopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftermsgcopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadaftermsgcopytxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadaftermsgcopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadaftermsgcopytxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2501,27 +2500,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforemsgpastetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforemsgpastetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforemsgpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforemsgpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforemsgpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforemsgpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforemsgpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2535,27 +2534,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadaftermsgpastetxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadaftermsgpastetxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftermsgpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftermsgpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadaftermsgpastetxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadaftermsgpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadaftermsgpastetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2569,27 +2568,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadbeforesendentertxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadbeforesendentertxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforesendentertxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadbeforesendentertxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadbeforesendentertxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadbeforesendentertxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadbeforesendentertxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2602,27 +2601,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "threadaftersendentertxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "threadaftersendentertxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftersendentertxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         threadaftersendentertxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         threadaftersendentertxt.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        threadaftersendentertxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        threadaftersendentertxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -2635,28 +2634,28 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "SendMsgMethod".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "SendMsgMethod".ToString().ToLower().Trim())
                             {
                                 // Stored "1" and "2" map in reverse: "2" selects index 0 and "1"
                                 // selects index 1. Blank or any other value selects 1, the same as
                                 // "1".
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappsendcombo.SelectedIndex = 1;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappsendcombo.SelectedIndex = 1;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whatsappsendcombo.SelectedIndex = 1;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "2")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "2")
                                 {
                                     whatsappsendcombo.SelectedIndex = 0;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "1")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "1")
                                 {
                                     whatsappsendcombo.SelectedIndex = 1;
                                 }
@@ -2666,166 +2665,166 @@ namespace ZalreRel
                                     whatsappsendcombo.SelectedIndex = 1;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "PdfFilePath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "PdfFilePath".ToString().ToLower().Trim())
                             {
                                 // Path rule: blank falls back to a folder under the startup path
                                 // with a trailing backslash. A non-blank value is used as stored
                                 // and untrimmed; only the blank test trims. So "  " becomes the
                                 // default, while " C:\Out\" keeps its leading space.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     pdffiletxt.Text = Application.StartupPath + "\\PDF\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     pdffiletxt.Text = Application.StartupPath + "\\PDF\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     pdffiletxt.Text = Application.StartupPath + "\\PDF\\";
                                 }
                                 else
                                 {
-                                    pdffiletxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    pdffiletxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "PdfToImagePath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "PdfToImagePath".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     imagepathtxt.Text = Application.StartupPath + "\\Image\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     imagepathtxt.Text = Application.StartupPath + "\\Image\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     imagepathtxt.Text = Application.StartupPath + "\\Image\\";
                                 }
                                 else
                                 {
-                                    imagepathtxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    imagepathtxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "QRPath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "QRPath".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     QrPathtxt.Text = Application.StartupPath + "\\QR\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     QrPathtxt.Text = Application.StartupPath + "\\QR\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     QrPathtxt.Text = Application.StartupPath + "\\QR\\";
                                 }
                                 else
                                 {
-                                    QrPathtxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    QrPathtxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "textfilepathtxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "textfilepathtxt".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     TextFilePathtxt.Text = Application.StartupPath + "\\TXT\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     TextFilePathtxt.Text = Application.StartupPath + "\\TXT\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     TextFilePathtxt.Text = Application.StartupPath + "\\TXT\\";
                                 }
                                 else
                                 {
-                                    TextFilePathtxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    TextFilePathtxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "watchfolderpath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "watchfolderpath".ToString().ToLower().Trim())
                             {
                                 // Unlike the other folders, watchFolderPath has no startup-path
                                 // fallback; blank stays empty.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     watchFolderPath.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     watchFolderPath.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     watchFolderPath.Text = "";
                                 }
                                 else
                                 {
-                                    watchFolderPath.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    watchFolderPath.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "BMPPath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "BMPPath".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     BmpPathtxt.Text = Application.StartupPath + "\\BMP\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     BmpPathtxt.Text = Application.StartupPath + "\\BMP\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     BmpPathtxt.Text = Application.StartupPath + "\\BMP\\";
                                 }
                                 else
                                 {
-                                    BmpPathtxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    BmpPathtxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "MargeImagePath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "MargeImagePath".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     margeimagetxt.Text = Application.StartupPath + "\\MargeImage\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     margeimagetxt.Text = Application.StartupPath + "\\MargeImage\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     margeimagetxt.Text = Application.StartupPath + "\\MargeImage\\";
                                 }
                                 else
                                 {
-                                    margeimagetxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    margeimagetxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "LogFilePath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "LogFilePath".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     logpathtxt.Text = Application.StartupPath + "\\LogFile\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     logpathtxt.Text = Application.StartupPath + "\\LogFile\\";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     logpathtxt.Text = Application.StartupPath + "\\LogFile\\";
                                 }
                                 else
                                 {
-                                    logpathtxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    logpathtxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "enabledisplayqr".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "enabledisplayqr".ToString().ToLower().Trim())
                             {
                                 // Several keys differ from their control names, such as
                                 // enabledisplayqr for displayqrchk, PrintLog for logchk,
@@ -2833,23 +2832,23 @@ namespace ZalreRel
                                 // OpenMobDialog for whatsappopenmobilechk and dialogchainprinter
                                 // for opendialogchainprinterchk. The key string, not the control
                                 // name, ties a stored row to its box.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     displayqrchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     displayqrchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     displayqrchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     displayqrchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     displayqrchk.Checked = false;
                                 }
@@ -2860,28 +2859,28 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "UploadFileUrlMethod".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "UploadFileUrlMethod".ToString().ToLower().Trim())
                             {
                                 // Only the chosen radio is set true. Setting Checked on a radio
                                 // clears the others that share its container, as long as AutoCheck
                                 // is on. Blank and unknown values pick post.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     cloudpostradio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     cloudpostradio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     cloudpostradio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "get")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "get")
                                 {
                                     cloudgetradio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "post")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "post")
                                 {
                                     cloudpostradio.Checked = true;
                                 }
@@ -2892,25 +2891,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "multiplesendmob".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "multiplesendmob".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     multiplesendmob.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     multiplesendmob.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     multiplesendmob.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     multiplesendmob.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     multiplesendmob.Checked = false;
                                 }
@@ -2922,27 +2921,27 @@ namespace ZalreRel
                             }
 
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "oncreated".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "oncreated".ToString().ToLower().Trim())
                             {
                                 // oncreated, onrenamed, onchanged and ondeleted map to checkBox1
                                 // through checkBox4 in that order, and all fall back to unticked.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox1.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox1.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checkBox1.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checkBox1.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checkBox1.Checked = false;
                                 }
@@ -2953,25 +2952,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "onrenamed".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "onrenamed".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox2.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox2.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checkBox2.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checkBox2.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checkBox2.Checked = false;
                                 }
@@ -2982,25 +2981,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "onchanged".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "onchanged".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox3.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox3.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checkBox3.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checkBox3.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checkBox3.Checked = false;
                                 }
@@ -3011,25 +3010,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "ondeleted".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "ondeleted".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox4.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     checkBox4.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     checkBox4.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     checkBox4.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     checkBox4.Checked = false;
                                 }
@@ -3040,25 +3039,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "gsocr".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "gsocr".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     gsocr.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     gsocr.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     gsocr.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     gsocr.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     gsocr.Checked = false;
                                 }
@@ -3069,25 +3068,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "confirmwhatsappsend".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "confirmwhatsappsend".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     confirmwhatsappsend.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     confirmwhatsappsend.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     confirmwhatsappsend.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     confirmwhatsappsend.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     confirmwhatsappsend.Checked = false;
                                 }
@@ -3098,25 +3097,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "confirmsendemail".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "confirmsendemail".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     confirmsendemail.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     confirmsendemail.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     confirmsendemail.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     confirmsendemail.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     confirmsendemail.Checked = false;
                                 }
@@ -3128,25 +3127,25 @@ namespace ZalreRel
                             }
 
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "sgocr".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "sgocr".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sgocr.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sgocr.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     sgocr.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     sgocr.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     sgocr.Checked = false;
                                 }
@@ -3157,25 +3156,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "generatepdf2text".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "generatepdf2text".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     generatepdf2text.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     generatepdf2text.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     generatepdf2text.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     generatepdf2text.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     generatepdf2text.Checked = false;
                                 }
@@ -3186,25 +3185,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "wcenable".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "wcenable".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     wcenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     wcenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     wcenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     wcenable.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     wcenable.Checked = false;
                                 }
@@ -3215,25 +3214,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "sgenable".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "sgenable".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sgenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sgenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     sgenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     sgenable.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     sgenable.Checked = false;
                                 }
@@ -3244,25 +3243,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "gsenable".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "gsenable".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     gsenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     gsenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     gsenable.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     gsenable.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     gsenable.Checked = false;
                                 }
@@ -3273,25 +3272,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "confirmdialogmultiplesend".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "confirmdialogmultiplesend".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     confirmdialogmultiplesend.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     confirmdialogmultiplesend.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     confirmdialogmultiplesend.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     confirmdialogmultiplesend.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     confirmdialogmultiplesend.Checked = false;
                                 }
@@ -3302,25 +3301,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "whwatsappthirdparty".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "whwatsappthirdparty".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whwatsappthirdparty.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whwatsappthirdparty.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whwatsappthirdparty.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     whwatsappthirdparty.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     whwatsappthirdparty.Checked = false;
                                 }
@@ -3332,27 +3331,27 @@ namespace ZalreRel
                             }
 
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "PrintLog".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "PrintLog".ToString().ToLower().Trim())
                             {
                                 // PrintLog follows the off-by-default boolean rule: only "true"
                                 // ticks logchk.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     logchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     logchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     logchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     logchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     logchk.Checked = false;
                                 }
@@ -3363,25 +3362,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "enableemailchk".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "enableemailchk".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     enableemailchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     enableemailchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     enableemailchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     enableemailchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     enableemailchk.Checked = false;
                                 }
@@ -3392,25 +3391,25 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "OpenMobDialog".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "OpenMobDialog".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappopenmobilechk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappopenmobilechk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whatsappopenmobilechk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     whatsappopenmobilechk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     whatsappopenmobilechk.Checked = false;
                                 }
@@ -3420,25 +3419,25 @@ namespace ZalreRel
                                     whatsappopenmobilechk.Checked = false;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "EnableWhatsApp".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "EnableWhatsApp".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whatsappchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     whatsappchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     whatsappchk.Checked = false;
                                 }
@@ -3448,25 +3447,25 @@ namespace ZalreRel
                                     whatsappchk.Checked = false;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "enablechainprinter".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "enablechainprinter".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     enablechainprinterchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     enablechainprinterchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     enablechainprinterchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     enablechainprinterchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     enablechainprinterchk.Checked = false;
                                 }
@@ -3476,25 +3475,25 @@ namespace ZalreRel
                                     enablechainprinterchk.Checked = false;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "dialogchainprinter".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "dialogchainprinter".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     opendialogchainprinterchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     opendialogchainprinterchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     opendialogchainprinterchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     opendialogchainprinterchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     opendialogchainprinterchk.Checked = false;
                                 }
@@ -3504,25 +3503,25 @@ namespace ZalreRel
                                     opendialogchainprinterchk.Checked = false;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "sendwhatsapplinkchk".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "sendwhatsapplinkchk".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sendwhatsapplinkchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     sendwhatsapplinkchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     sendwhatsapplinkchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     sendwhatsapplinkchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     sendwhatsapplinkchk.Checked = false;
                                 }
@@ -3532,25 +3531,25 @@ namespace ZalreRel
                                     sendwhatsapplinkchk.Checked = false;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "UploadFile".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "UploadFile".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     cloudchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     cloudchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     cloudchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     cloudchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     cloudchk.Checked = false;
                                 }
@@ -3560,104 +3559,104 @@ namespace ZalreRel
                                     cloudchk.Checked = false;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "UploadFileUrl".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "UploadFileUrl".ToString().ToLower().Trim())
                             {
                                 // The URL is copied as stored and untrimmed; a blank value gives
                                 // an empty box.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     cloudurltxt.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     cloudurltxt.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     cloudurltxt.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                 {
-                                    cloudurltxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    cloudurltxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                                 else
                                 {
-                                    cloudurltxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    cloudurltxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "filefilter".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "filefilter".ToString().ToLower().Trim())
                             {
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     watchfolderfilefiltertxt.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     watchfolderfilefiltertxt.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     watchfolderfilefiltertxt.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                 {
-                                    watchfolderfilefiltertxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    watchfolderfilefiltertxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                                 else
                                 {
-                                    watchfolderfilefiltertxt.Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                    watchfolderfilefiltertxt.Text = dtable.Rows[i]["Value"].ToString();
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "mobilelistmultiple".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "mobilelistmultiple".ToString().ToLower().Trim())
                             {
                                 // Stored as one line with "@@" between entries and shown one entry
                                 // per line, so "111@@222" becomes two lines. Each "@@" becomes a
                                 // line break, so "111@@@@222" leaves an empty line in between.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     mobilelistmultiple.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     mobilelistmultiple.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     mobilelistmultiple.Text = "";
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                 {
-                                    mobilelistmultiple.Text = dtable.Rows[i]["Paramvalues"].ToString().Replace("@@", Environment.NewLine);
+                                    mobilelistmultiple.Text = dtable.Rows[i]["Value"].ToString().Replace("@@", Environment.NewLine);
                                 }
                                 else
                                 {
-                                    mobilelistmultiple.Text = dtable.Rows[i]["Paramvalues"].ToString().Replace("@@", Environment.NewLine);
+                                    mobilelistmultiple.Text = dtable.Rows[i]["Value"].ToString().Replace("@@", Environment.NewLine);
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "dpitxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "dpitxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
                                     // dpitxt uses the numeric rule with a fallback of 300.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         dpitxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         dpitxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         dpitxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        dpitxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        dpitxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -3671,27 +3670,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "UploadFileUrlTimeOut".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "UploadFileUrlTimeOut".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         cloudtimeouttxt.Text = "120";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         cloudtimeouttxt.Text = "120";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         cloudtimeouttxt.Text = "120";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        cloudtimeouttxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        cloudtimeouttxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -3705,27 +3704,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "pastetime".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "pastetime".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         pastetime.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         pastetime.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         pastetime.Text = "500";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() != "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() != "")
                                     {
-                                        pastetime.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"]).ToString();
+                                        pastetime.Text = Convert.ToInt32(dtable.Rows[i]["Value"]).ToString();
                                     }
                                     else
                                     {
@@ -3739,32 +3738,32 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "DisplayQRType".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "DisplayQRType".ToString().ToLower().Trim())
                             {
                                 // Values "both", "app" and "device" pick their radios; blank or
                                 // unknown picks the app radio. This relies on the same radio
                                 // grouping as above to clear the other two.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     displayqrredio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     displayqrredio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     displayqrredio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "both")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "both")
                                 {
                                     displayqrbothredio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "app")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "app")
                                 {
                                     displayqrredio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "device")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "device")
                                 {
                                     displayqrdeviceeredio.Checked = true;
                                 }
@@ -3774,27 +3773,27 @@ namespace ZalreRel
                                     displayqrredio.Checked = true;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "notisendtype".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "notisendtype".ToString().ToLower().Trim())
                             {
                                 // Only "command" picks NotiCommandRadio. Everything else, blank
                                 // included, picks NotiAsyncRadio.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     NotiAsyncRadio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     NotiAsyncRadio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     NotiAsyncRadio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "async")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "async")
                                 {
                                     NotiAsyncRadio.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "command")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "command")
                                 {
                                     NotiCommandRadio.Checked = true;
                                 }
@@ -3804,27 +3803,27 @@ namespace ZalreRel
                                     NotiAsyncRadio.Checked = true;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "CommandType".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "CommandType".ToString().ToLower().Trim())
                             {
                                 // Only "async" ticks this box; "sync", blank and any other value
                                 // leave it clear.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     displayasynccommandchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     displayasynccommandchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     displayasynccommandchk.Checked = false;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "async")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "async")
                                 {
                                     displayasynccommandchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "sync")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "sync")
                                 {
                                     displayasynccommandchk.Checked = false;
                                 }
@@ -3835,27 +3834,27 @@ namespace ZalreRel
                                 }
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "SendEnter".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "SendEnter".ToString().ToLower().Trim())
                             {
                                 // SendEnter falls back to ticked, so only an explicit "false"
                                 // clears it.
-                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappsendenterchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                else if (dtable.Rows[i]["Value"] == null)
                                 {
                                     whatsappsendenterchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                 {
                                     whatsappsendenterchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                 {
                                     whatsappsendenterchk.Checked = true;
                                 }
-                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                 {
                                     whatsappsendenterchk.Checked = false;
                                 }
@@ -3865,7 +3864,7 @@ namespace ZalreRel
                                     whatsappsendenterchk.Checked = true;
                                 }
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "qrwidth".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "qrwidth".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -3873,21 +3872,21 @@ namespace ZalreRel
 
                                     // The value is parsed from its text form under the same rule:
                                     // blank or unparsable gives 300.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         qrwtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         qrwtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         qrwtxt.Text = "300";
                                     }
                                     else
                                     {
-                                        qrwtxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        qrwtxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -3897,7 +3896,7 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "CloseProccessAfterSecond".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "CloseProccessAfterSecond".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -3905,21 +3904,21 @@ namespace ZalreRel
 
                                     // The key is matched as spelled here, apart from case; a row
                                     // spelled differently is not read. The fallback is 30.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         closeprocesstxt.Text = "30";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         closeprocesstxt.Text = "30";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         closeprocesstxt.Text = "30";
                                     }
                                     else
                                     {
-                                        closeprocesstxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        closeprocesstxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -3928,28 +3927,28 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "sendwhatsapprulnotxt".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "sendwhatsapprulnotxt".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
                                     // Copied as text with no parsing; blank gives an empty box.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         sendwhatsapprulnotxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         sendwhatsapprulnotxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         sendwhatsapprulnotxt.Text = "";
                                     }
                                     else
                                     {
-                                        sendwhatsapprulnotxt.Text = dtable.Rows[i]["Paramvalues"].ToString().ToString();
+                                        sendwhatsapprulnotxt.Text = dtable.Rows[i]["Value"].ToString().ToString();
                                     }
                                 }
                                 catch
@@ -3958,27 +3957,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "OpenTimeForMsgBox".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "OpenTimeForMsgBox".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         openinputmobiletxt.Text = "15";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         openinputmobiletxt.Text = "15";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         openinputmobiletxt.Text = "15";
                                     }
                                     else
                                     {
-                                        openinputmobiletxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        openinputmobiletxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -3988,27 +3987,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "qrmargin".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "qrmargin".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         qrmargintxt.Text = "0";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         qrmargintxt.Text = "0";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         qrmargintxt.Text = "0";
                                     }
                                     else
                                     {
-                                        qrmargintxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        qrmargintxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -4018,27 +4017,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "bmpmargin".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "bmpmargin".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         bmpmargintxt.Text = "0";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         bmpmargintxt.Text = "0";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         bmpmargintxt.Text = "0";
                                     }
                                     else
                                     {
-                                        bmpmargintxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        bmpmargintxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -4048,7 +4047,7 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "qrheigth".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "qrheigth".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -4056,21 +4055,21 @@ namespace ZalreRel
 
                                     // "qrheigth" and "bmpheigth" are the key spellings read here;
                                     // rows keyed any other way are ignored.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         qrhtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         qrhtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         qrhtxt.Text = "300";
                                     }
                                     else
                                     {
-                                        qrhtxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        qrhtxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -4080,27 +4079,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "bmpwidth".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "bmpwidth".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         bmpwtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         bmpwtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         bmpwtxt.Text = "300";
                                     }
                                     else
                                     {
-                                        bmpwtxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        bmpwtxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -4110,7 +4109,7 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "countrycode".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "countrycode".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -4119,21 +4118,21 @@ namespace ZalreRel
                                     // Parsed as an integer, so a plus sign and leading zeros are
                                     // dropped: "+0091" shows as "91". Blank or non-digits fall
                                     // back to 91.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         countrycodetxt.Text = "91";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         countrycodetxt.Text = "91";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         countrycodetxt.Text = "91";
                                     }
                                     else
                                     {
-                                        countrycodetxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        countrycodetxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -4144,27 +4143,27 @@ namespace ZalreRel
                             }
 
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "bmpheigth".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "bmpheigth".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         bmphtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         bmphtxt.Text = "300";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         bmphtxt.Text = "300";
                                     }
                                     else
                                     {
-                                        bmphtxt.Text = Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()).ToString();
+                                        bmphtxt.Text = Convert.ToInt32(dtable.Rows[i]["Value"].ToString()).ToString();
                                     }
                                 }
                                 catch
@@ -4174,7 +4173,7 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "deviceexepath".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "deviceexepath".ToString().ToLower().Trim())
                             {
 
                                 try
@@ -4183,21 +4182,21 @@ namespace ZalreRel
                                     // deviceexepath, CommandText, FindGrammer and WhatsappMsg are
                                     // copied untouched. Only the blank test trims, so a value made
                                     // only of spaces also ends up empty.
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         deviceexepath.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         deviceexepath.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         deviceexepath.Text = "";
                                     }
                                     else
                                     {
-                                        deviceexepath.Text = dtable.Rows[i]["Paramvalues"].ToString().ToString();
+                                        deviceexepath.Text = dtable.Rows[i]["Value"].ToString().ToString();
                                     }
                                 }
                                 catch
@@ -4206,27 +4205,27 @@ namespace ZalreRel
                                 }
 
                             }
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "CommandText".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "CommandText".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         displayqrcommandtxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         displayqrcommandtxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         displayqrcommandtxt.Text = "";
                                     }
                                     else
                                     {
-                                        displayqrcommandtxt.Text = dtable.Rows[i]["Paramvalues"].ToString().ToString();
+                                        displayqrcommandtxt.Text = dtable.Rows[i]["Value"].ToString().ToString();
                                     }
                                 }
                                 catch
@@ -4236,27 +4235,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "FindGrammer".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "FindGrammer".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         grammerfindvaluetxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         grammerfindvaluetxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         grammerfindvaluetxt.Text = "";
                                     }
                                     else
                                     {
-                                        grammerfindvaluetxt.Text = dtable.Rows[i]["Paramvalues"].ToString().ToString();
+                                        grammerfindvaluetxt.Text = dtable.Rows[i]["Value"].ToString().ToString();
                                     }
                                 }
                                 catch
@@ -4266,27 +4265,27 @@ namespace ZalreRel
 
                             }
 
-                            else if (dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() == "WhatsappMsg".ToString().ToLower().Trim())
+                            else if (dtable.Rows[i]["Key"].ToString().ToLower().Trim() == "WhatsappMsg".ToString().ToLower().Trim())
                             {
 
                                 try
                                 {
 
-                                    if (dtable.Rows[i]["Paramvalues"] == null)
+                                    if (dtable.Rows[i]["Value"] == null)
                                     {
                                         whatsappmsgtxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"] == null)
+                                    else if (dtable.Rows[i]["Value"] == null)
                                     {
                                         whatsappmsgtxt.Text = "";
                                     }
-                                    else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                    else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                     {
                                         whatsappmsgtxt.Text = "";
                                     }
                                     else
                                     {
-                                        whatsappmsgtxt.Text = dtable.Rows[i]["Paramvalues"].ToString().ToString();
+                                        whatsappmsgtxt.Text = dtable.Rows[i]["Value"].ToString().ToString();
                                     }
                                 }
                                 catch
@@ -4300,8 +4299,8 @@ namespace ZalreRel
 
                             // Second pass over every row. Check boxes in groupBox2 are matched by
                             // their visible Text, with all spaces removed and lowercased. A box
-                            // labelled "Auto Save" matches a Paramname "autosave". Only the row
-                            // name is trimmed, not stripped of inner spaces, so a Paramname "auto
+                            // labelled "Auto Save" matches a Key "autosave". Only the row
+                            // name is trimmed, not stripped of inner spaces, so a Key "auto
                             // save" never matches.
                             try
                             {
@@ -4319,25 +4318,25 @@ namespace ZalreRel
                                     {
                                         if (c is CheckBox)
                                         {
-                                            if (c.Text.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            if (c.Text.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                                 {
                                                     (c as CheckBox).Checked = true;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
@@ -4372,25 +4371,25 @@ namespace ZalreRel
                                     {
                                         if (c is CheckBox)
                                         {
-                                            if (c.Text.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            if (c.Text.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "true")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "true")
                                                 {
                                                     (c as CheckBox).Checked = true;
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "false")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "false")
                                                 {
                                                     (c as CheckBox).Checked = false;
                                                 }
@@ -4413,17 +4412,17 @@ namespace ZalreRel
                                             // opaque green. The box text is cleared and the colour
                                             // is shown only as BackColor. The key must match and
                                             // the box Name must equal it too.
-                                            if ("warncolortxt" == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            if ("warncolortxt" == dtable.Rows[i]["Key"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
@@ -4436,7 +4435,7 @@ namespace ZalreRel
                                                     try
                                                     {
                                                         (c as TextBox).Text = "";
-                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()));
+                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Value"].ToString()));
                                                     }
                                                     catch
                                                     {
@@ -4445,17 +4444,17 @@ namespace ZalreRel
                                                 }
 
                                             }
-                                            else if ("infocolortxt" == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            else if ("infocolortxt" == dtable.Rows[i]["Key"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
@@ -4464,7 +4463,7 @@ namespace ZalreRel
                                                     try
                                                     {
                                                         (c as TextBox).Text = "";
-                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()));
+                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Value"].ToString()));
                                                     }
                                                     catch
                                                     {
@@ -4473,17 +4472,17 @@ namespace ZalreRel
                                                 }
 
                                             }
-                                            else if ("failcolortxt" == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            else if ("failcolortxt" == dtable.Rows[i]["Key"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
@@ -4492,7 +4491,7 @@ namespace ZalreRel
                                                     try
                                                     {
                                                         (c as TextBox).Text = "";
-                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()));
+                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Value"].ToString()));
                                                     }
                                                     catch
                                                     {
@@ -4501,17 +4500,17 @@ namespace ZalreRel
                                                 }
 
                                             }
-                                            else if ("successcolortxt" == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            else if ("successcolortxt" == dtable.Rows[i]["Key"].ToString().ToLower().Trim() && c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
@@ -4520,7 +4519,7 @@ namespace ZalreRel
                                                     try
                                                     {
                                                         (c as TextBox).Text = "";
-                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Paramvalues"].ToString()));
+                                                        (c as TextBox).BackColor = System.Drawing.Color.FromArgb(Convert.ToInt32(dtable.Rows[i]["Value"].ToString()));
                                                     }
                                                     catch
                                                     {
@@ -4529,29 +4528,29 @@ namespace ZalreRel
                                                 }
 
                                             }
-                                            else if (c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Paramname"].ToString().ToLower().Trim())
+                                            else if (c.Name.ToString().Trim().Replace(" ", "").ToLower() == dtable.Rows[i]["Key"].ToString().ToLower().Trim())
                                             {
                                                 // Any other text box in groupBox1 whose Name equals
-                                                // a Paramname gets the raw stored text. There is no
+                                                // a Key gets the raw stored text. There is no
                                                 // parsing and no default except empty. If the chain
                                                 // above already filled such a box with a parsed
                                                 // number, this overwrites it with the raw text, so "
                                                 // 750 " appears instead of "750".
-                                                if (dtable.Rows[i]["Paramvalues"] == null)
+                                                if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"] == null)
+                                                else if (dtable.Rows[i]["Value"] == null)
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
-                                                else if (dtable.Rows[i]["Paramvalues"].ToString().ToLower().Trim() == "")
+                                                else if (dtable.Rows[i]["Value"].ToString().ToLower().Trim() == "")
                                                 {
                                                     (c as TextBox).Text = "";
                                                 }
                                                 else
                                                 {
-                                                    (c as TextBox).Text = dtable.Rows[i]["Paramvalues"].ToString();
+                                                    (c as TextBox).Text = dtable.Rows[i]["Value"].ToString();
                                                 }
                                             }
                                         }
