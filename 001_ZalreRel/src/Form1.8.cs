@@ -150,7 +150,7 @@ namespace ZalreRel
                                                 // The stored body is wrapped in a full HTML page
                                                 // with contentEditable on BODY, so the editor stays
                                                 // editable after loading.
-                                                emailbodytxt.InnerHtml = "<HTML><HEAD></HEAD> <BODY contentEditable=true scroll=yes\\> " + dt.Rows[0]["BodyValue"].ToString() + "</BODY></HTML>";
+                                                emailbodytxt.InnerHtml = "<HTML><HEAD></HEAD> <BODY contentEditable=true scroll=yes> " + dt.Rows[0]["BodyValue"].ToString() + "</BODY></HTML>";
 
                                             }
                                         }

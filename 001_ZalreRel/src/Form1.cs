@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Linq;
 using System.Data.SqlClient;
 using JaldaRo;
-using iTextSharp.awt.geom;
 using System.ServiceProcess;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
