@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using Newtonsoft.Json;
 using System.Net.Mail;
 using System.Threading;
-using WindowsInput;
 using Newtonsoft.Json.Linq;
 using System.Web;
 using System.Drawing.Text;

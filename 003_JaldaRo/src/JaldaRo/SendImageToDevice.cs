@@ -240,21 +240,21 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5680), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.cess.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5680), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Cess.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5494), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.cgst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5494), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.CentralGst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(6180), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.date.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(6180), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Date.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
@@ -275,7 +275,7 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5510), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dcgst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5510), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountCentralGst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
@@ -303,7 +303,7 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5630), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dhsn.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5630), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountHsnCode.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
@@ -331,7 +331,7 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5254), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dmob.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5254), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountMobile.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
@@ -373,7 +373,7 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5662), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dsgst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5662), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountStateGst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
@@ -457,14 +457,14 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5616), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.hsn.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5616), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.HsnCode.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5460), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.igst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5460), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.IntegratedGst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
@@ -478,49 +478,49 @@ namespace JaldaRo
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5160), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5160), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Mobile.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5174), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob1.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5174), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile1.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5190), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob2.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5190), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile2.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5206), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob3.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5206), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile3.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5222), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob4.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5222), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile4.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5238), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob5.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5238), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile5.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{
 										}
 										try
 										{
-											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5646), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.sgst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+											command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(5646), Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.StateGst.ToString().Trim(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 										}
 										catch
 										{

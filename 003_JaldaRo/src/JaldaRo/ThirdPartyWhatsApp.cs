@@ -98,59 +98,59 @@ namespace JaldaRo
                                             {
 
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Mobile != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Mobile.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Mobile.ToString().Trim());
                                                     }
                                                 }
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob1 != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile1 != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob1.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile1.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob1.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile1.ToString().Trim());
                                                     }
                                                 }
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob2 != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile2 != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob2.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile2.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob2.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile2.ToString().Trim());
                                                     }
                                                 }
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob3 != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile3 != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob3.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile3.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob3.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile3.ToString().Trim());
                                                     }
                                                 }
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob4 != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile4 != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob4.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile4.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob4.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile4.ToString().Trim());
                                                     }
                                                 }
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob5 != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile5 != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob5.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile5.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob5.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile5.ToString().Trim());
                                                     }
                                                 }
 
-                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dmob != null)
+                                                if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountMobile != null)
                                                 {
-                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dmob.ToString().Trim() != "")
+                                                    if (Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountMobile.ToString().Trim() != "")
                                                     {
-                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dmob.ToString().Trim());
+                                                        phone.Add(Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountMobile.ToString().Trim());
                                                     }
                                                 }
 
@@ -891,7 +891,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{cess}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.cess.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{cess}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Cess.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -902,7 +902,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{cgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.cgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{cgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.CentralGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -912,7 +912,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{date}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.date.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{date}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Date.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -943,7 +943,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{dcgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dcgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{dcgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountCentralGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -984,7 +984,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{dhsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dhsn.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{dhsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountHsnCode.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1028,7 +1028,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{dmob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dmob.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{dmob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountMobile.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1089,7 +1089,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{dsgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dsgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{dsgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountStateGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1210,7 +1210,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{hsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.hsn.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{hsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.HsnCode.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1220,7 +1220,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{igst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.igst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{igst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.IntegratedGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1240,7 +1240,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{mob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{mob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Mobile.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1250,7 +1250,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{mob1}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob1.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{mob1}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile1.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1260,7 +1260,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{mob2}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob2.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{mob2}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile2.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1270,7 +1270,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{mob3}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob3.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{mob3}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile3.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1280,7 +1280,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{mob4}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob4.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{mob4}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile4.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1290,7 +1290,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{mob5}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob5.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{mob5}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile5.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -1300,7 +1300,7 @@ namespace JaldaRo
                                             try
                                             {
 
-                                                messageText = Regex.Replace(messageText, "{{sgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.sgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                messageText = Regex.Replace(messageText, "{{sgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.StateGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                             }
                                             catch
                                             {
@@ -2018,7 +2018,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{cess}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.cess.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{cess}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Cess.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2029,7 +2029,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{cgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.cgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{cgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.CentralGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2039,7 +2039,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{date}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.date.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{date}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Date.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2070,7 +2070,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dcgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dcgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dcgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountCentralGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2111,7 +2111,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dhsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dhsn.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dhsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountHsnCode.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2155,7 +2155,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dmob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dmob.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dmob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountMobile.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2216,7 +2216,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dsgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.dsgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{dsgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.DiscountStateGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2337,7 +2337,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{hsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.hsn.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{hsn}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.HsnCode.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2347,7 +2347,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{igst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.igst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{igst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.IntegratedGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2367,7 +2367,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.Mobile.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2377,7 +2377,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob1}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob1.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob1}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile1.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2387,7 +2387,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob2}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob2.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob2}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile2.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2397,7 +2397,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob3}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob3.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob3}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile3.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2407,7 +2407,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob4}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob4.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob4}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile4.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2417,7 +2417,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob5}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.mob5.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{mob5}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.AlternateMobile5.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {
@@ -2427,7 +2427,7 @@ namespace JaldaRo
                                                                 try
                                                                 {
 
-                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{sgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.sgst.ToString().Trim(), RegexOptions.IgnoreCase);
+                                                                    phoneNumber = Regex.Replace(phoneNumber, "{{sgst}}", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.StateGst.ToString().Trim(), RegexOptions.IgnoreCase);
                                                                 }
                                                                 catch
                                                                 {

@@ -15,7 +15,7 @@ namespace NativeBatchInterop
             {
                 IntPtr instance;
 
-                DriverNativeApi.GhostscriptNative64.EnLcedP1HU(out instance, IntPtr.Zero);
+                DriverNativeApi.GhostscriptNative64.GsapiNewInstance(out instance, IntPtr.Zero);
 
                 IntPtr[] argPointers = new IntPtr[args.Count];
 
