@@ -313,7 +313,7 @@ public class PdfToImage
                             // The path is added to the list before Save. If Save throws, the outer
                             // catch returns null, so a partial list never reaches the caller.
                             imagelist.Add(imagepath);
-                            image.Save(imagepath, codecInfo, encoderParameters);
+                            image.Save(imagepath.Replace('\\', System.IO.Path.DirectorySeparatorChar), codecInfo, encoderParameters);
                         }
                     }
                 }
@@ -342,7 +342,7 @@ public class PdfToImage
                     // CombineImageVertically returns null when any page fails to load. Save on
                     // that null then throws, and the outer catch turns this into a null result.
                     var CombineImageVer=CombineImageVertically(files);
-                    CombineImageVer.Save(imagepath);
+                    CombineImageVer.Save(imagepath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     try
                     {
                         CombineImageVer.Dispose();
@@ -393,7 +393,7 @@ public class PdfToImage
                         files[i] = imagelist[i].ToString();
                     }
                     var CombineImageHori = CombineImageHorizontal(files);
-                    CombineImageHori.Save(imagepath);
+                    CombineImageHori.Save(imagepath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     try
                     {
                         CombineImageHori.Dispose();
@@ -476,7 +476,7 @@ public class PdfToImage
                 int height = 0;
                 foreach (string image in files)
                 {
-                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image);
+                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     width += bitmap.Width;
                     height = bitmap.Height > height ? bitmap.Height : height;
 
@@ -532,7 +532,7 @@ public class PdfToImage
 
                 foreach (string image in files)
                 {
-                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image);
+                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     if (bitmap.Width > width)
                     {
                         width = bitmap.Width;

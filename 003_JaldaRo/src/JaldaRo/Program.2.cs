@@ -87,9 +87,9 @@ namespace JaldaRo
 
         /// <summary>
         /// Reads the settings, then runs each job that its setting switches on. The upload comes
-        /// first, because its link is what the QR device and the senders pass on.
+        /// first, because its link is what the QR device and the senders pass on. Returns that link.
         /// </summary>
-        public static void Run(string pdfPath)
+        public static string Run(string pdfPath)
         {
             ReadParam();
             new ReadPdfAndCheckGrammer().read(pdfPath);
@@ -133,6 +133,7 @@ namespace JaldaRo
                 new SendEmail().Email(pdfPath, whatsappmsg, url);
             }
             new InitNotification().Init("All process done", "success", "allprocessdone");
+            return url;
         }
 
         private static bool IsOn(string setting)

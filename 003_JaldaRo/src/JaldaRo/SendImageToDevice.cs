@@ -113,7 +113,7 @@ namespace JaldaRo
 						if (memoryStream != null)
 						{
 							global::System.Drawing.Image image = global::System.Drawing.Image.FromStream(memoryStream);
-							image.Save(qrFile, global::System.Drawing.Imaging.ImageFormat.Png);
+							image.Save(qrFile.Replace('\\', global::System.IO.Path.DirectorySeparatorChar), global::System.Drawing.Imaging.ImageFormat.Png);
 							command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(22982), qrFile, global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 						}
 					}
@@ -171,7 +171,7 @@ namespace JaldaRo
 						if (memoryStream2 != null)
 						{
 							global::System.Drawing.Image image2 = global::System.Drawing.Image.FromStream(memoryStream2);
-							image2.Save(bmpFile, global::System.Drawing.Imaging.ImageFormat.Bmp);
+							image2.Save(bmpFile.Replace('\\', global::System.IO.Path.DirectorySeparatorChar), global::System.Drawing.Imaging.ImageFormat.Bmp);
 							command = global::System.Text.RegularExpressions.Regex.Replace(command, StringTable.Get(23024), bmpFile, global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 						}
 					}

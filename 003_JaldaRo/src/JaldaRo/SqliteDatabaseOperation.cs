@@ -1551,6 +1551,10 @@ namespace JaldaRo
                 using (SQLiteCommand ycmd = new SQLiteCommand(s.ToString(), conn))
                 {
                     ycmd.Parameters.Add("@Key", DbType.String).Value = s1.ToString();
+                    // The callers' queries name the one value @Key, @s, @syskey or @SystemKey.
+                    ycmd.Parameters.Add("@s", DbType.String).Value = s1.ToString();
+                    ycmd.Parameters.Add("@syskey", DbType.String).Value = s1.ToString();
+                    ycmd.Parameters.Add("@SystemKey", DbType.String).Value = s1.ToString();
                     conn.Open();
                     SQLiteDataAdapter da2 = new SQLiteDataAdapter();
                     da2.SelectCommand = ycmd;
@@ -1659,7 +1663,7 @@ namespace JaldaRo
                             {
                                 using (SQLiteDataReader Dr = cmd.ExecuteReader())
                                 {
-                                    if (!Dr.HasRows)
+                                    if (Dr.Read() && Dr.GetInt64(0) == 0)
                                     {
                                         cmd = new SQLiteCommand("insert into SettingTbl (key,Value) values(@Key,@Value)", conn);
 

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using JaldaRo;
+using Xunit;
+
+namespace Tests
+{
+    public class JaldaRoRunTests
+    {
+        private static Dictionary<string, string> UploadSettings(string upload, string url)
+        {
+            return new Dictionary<string, string>
+            {
+                { "uploadfile", upload }, { "uploadfileurl", url },
+                { "uploadfileurlmethod", "post_file" }, { "uploadfileurltimeout", "10" },
+            };
+        }
+
+        private static (HttpListener, Task<string>) Listen(out string url)
+        {
+            int port = new System.Random().Next(20000, 40000);
+            url = "http://127.0.0.1:" + port + "/api/Upload/";
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            Task<string> received = Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                string body = new StreamReader(context.Request.InputStream, Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+                byte[] answer = Encoding.UTF8.GetBytes("{\"Msg\":\"success\",\"Urls\":[{\"UrlNormal\":\"http://127.0.0.1/files/printed.pdf\"}]}");
+                context.Response.ContentType = "application/json";
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+                return body;
+            });
+            return (listener, received);
+        }
+
+        [Fact]
+        public void RunUploadsThePdfAndHandsOnItsLink()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42" });
+            var (listener, received) = Listen(out string url);
+            TestFiles.UseDatabase(UploadSettings("True", url));
+
+            string link = Program.Run(pdf);
+
+            Assert.True(received.Wait(10000));
+            Assert.Contains("%PDF", received.Result);
+            Assert.Contains("name=\"file\"", received.Result);
+            Assert.Equal("http://127.0.0.1/files/printed.pdf", link);
+            Assert.Contains("Invoice No 42", Program.readPdfAndCheckGrammerPojo.readPdf);
+            listener.Stop();
+        }
+
+        [Fact]
+        public void RunWithEverySwitchOffRunsNoJob()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 43" });
+            var (listener, received) = Listen(out string url);
+            TestFiles.UseDatabase(UploadSettings("False", url));
+
+            string link = Program.Run(pdf);
+
+            Assert.Equal("", link);
+            Assert.False(received.Wait(500));
+            listener.Stop();
+        }
+
+        [Fact]
+        public void ReadGivesTheTextOfEveryPage()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42", "Total 100" }, new[] { "Mobile 9876543210" });
+
+            ReadPdfAndCheckGrammerPojo result = new ReadPdfAndCheckGrammer().read(pdf);
+
+            Assert.True(result.Status);
+            Assert.Equal(2, result.pageRead.Count);
+            Assert.Equal("Invoice No 42\nTotal 100", result.pageRead[0]);
+            Assert.Contains("Mobile 9876543210", result.readPdf);
+        }
+
+        [Fact]
+        public void PdfToImageWritesOneJpegPerPage()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "page one" }, new[] { "page two" });
+            Program.pdftoimagepath = TestFiles.NewFolder();
+            Program.dpitxt = "50";
+
+            List<string> images = new PdfToImage().PdfToSeparateImage(pdf, "");
+
+            Assert.Equal(2, images.Count);
+            Assert.All(images, image => Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(image).Take(2).ToArray()));
+        }
+    }
+}
