@@ -507,7 +507,7 @@ namespace ZalreRel
                     {
                         // Fixed fields are printed in the order written here, not in the order the
                         // rules define them. Each is followed by a blank line.
-                        sb.Append(resultdata.staticGrammerPojo.mob.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.Mobile.ToString());
                     }
                     catch
                     {
@@ -518,7 +518,7 @@ namespace ZalreRel
                     sb.Append("mob1 :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.mob1.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.AlternateMobile1.ToString());
                     }
                     catch
                     {
@@ -529,7 +529,7 @@ namespace ZalreRel
                     sb.Append("mob2 :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.mob2.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.AlternateMobile2.ToString());
                     }
                     catch
                     {
@@ -540,7 +540,7 @@ namespace ZalreRel
                     sb.Append("mob3 :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.mob3.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.AlternateMobile3.ToString());
                     }
                     catch
                     {
@@ -551,7 +551,7 @@ namespace ZalreRel
                     sb.Append("mob4 :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.mob4.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.AlternateMobile4.ToString());
                     }
                     catch
                     {
@@ -562,7 +562,7 @@ namespace ZalreRel
                     sb.Append("mob5 :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.mob5.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.AlternateMobile5.ToString());
                     }
                     catch
                     {
@@ -573,7 +573,7 @@ namespace ZalreRel
                     sb.Append("dmob :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.dmob.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.DiscountMobile.ToString());
                     }
                     catch
                     {
@@ -672,7 +672,7 @@ namespace ZalreRel
                     sb.Append("cess :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.cess.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.Cess.ToString());
                     }
                     catch
                     {
@@ -683,7 +683,7 @@ namespace ZalreRel
                     sb.Append("cgst :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.cgst.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.CentralGst.ToString());
                     }
                     catch
                     {
@@ -694,7 +694,7 @@ namespace ZalreRel
                     sb.Append("date :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.date.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.Date.ToString());
                     }
                     catch
                     {
@@ -727,7 +727,7 @@ namespace ZalreRel
                     sb.Append("dcgst :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.dcgst.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.DiscountCentralGst.ToString());
                     }
                     catch
                     {
@@ -771,7 +771,7 @@ namespace ZalreRel
                     sb.Append("dhsn :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.dhsn.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.DiscountHsnCode.ToString());
                     }
                     catch
                     {
@@ -815,7 +815,7 @@ namespace ZalreRel
                     sb.Append("dsgst :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.dsgst.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.DiscountStateGst.ToString());
                     }
                     catch
                     {
@@ -947,7 +947,7 @@ namespace ZalreRel
                     sb.Append("hsn :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.hsn.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.HsnCode.ToString());
                     }
                     catch
                     {
@@ -958,7 +958,7 @@ namespace ZalreRel
                     sb.Append("igst :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.igst.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.IntegratedGst.ToString());
                     }
                     catch
                     {
@@ -980,7 +980,7 @@ namespace ZalreRel
                     sb.Append("sgst :- ");
                     try
                     {
-                        sb.Append(resultdata.staticGrammerPojo.sgst.ToString());
+                        sb.Append(resultdata.staticGrammerPojo.StateGst.ToString());
                     }
                     catch
                     {
