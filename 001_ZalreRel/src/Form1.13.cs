@@ -39,6 +39,12 @@ namespace ZalreRel
             waitForm.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             waitForm.Show();
             InitializeComponent();
+            // The grids' code finds the key column as "ID" while the tables name it "id"; Mono
+            // looks grid columns up by exact name, so the column is named as the code reads it.
+            foreach (DataGridView grid in new DataGridView[] { dataGridView1, dataGridView2, dataGridView3, dataGridView4, dataGridView5, dataGridView166 })
+            {
+                grid.ColumnAdded += (s, e) => { if (e.Column.Name == "id") e.Column.Name = "ID"; };
+            }
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
