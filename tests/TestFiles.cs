@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using JaldaRo;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
@@ -54,6 +57,59 @@ namespace Tests
             {
                 SqliteDatabaseOperation.SaveParam(settings);
             }
+        }
+
+        /// <summary>
+        /// Adds one row to a table of the test database; the values go in as parameters.
+        /// </summary>
+        public static void AddRow(string table, Dictionary<string, string> row)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(SqliteDatabaseOperation.connectionString))
+            using (SQLiteCommand command = new SQLiteCommand("insert into " + table + " (" + string.Join(",", row.Keys) + ") values (" + string.Join(",", row.Keys.Select(k => "@" + k)) + ")", conn))
+            {
+                foreach (KeyValuePair<string, string> pair in row)
+                {
+                    command.Parameters.AddWithValue("@" + pair.Key, pair.Value);
+                }
+                conn.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Runs job while answering the number dialogs it opens: a number entry gets typed, each
+        /// dialog is noted as "type:lines" and closed, so a confirmation is never sent.
+        /// </summary>
+        public static List<string> AnswerDialogs(System.Action job, string typed = "")
+        {
+            List<string> seen = new List<string>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is ConfirmSend)
+                        {
+                            seen.Add("ConfirmSend:" + string.Join(",", ((CheckedListBox)form.Controls[0]).Items.Cast<string>()));
+                            form.Close();
+                        }
+                        else if (form is EnterMobile)
+                        {
+                            TextBox box = (TextBox)form.Controls[0];
+                            seen.Add(form.GetType().Name + ":" + string.Join(",", box.Lines));
+                            if (typed != "")
+                            {
+                                box.Text = typed;
+                            }
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                job();
+            }
+            return seen;
         }
     }
 }

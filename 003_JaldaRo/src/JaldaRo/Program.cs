@@ -49,6 +49,18 @@ namespace JaldaRo
             catch
             {
             }
+            // The tables the jobs read: grammar rules, WhatsApp Cloud profiles with their template
+            // tables, and the third-party WhatsApp samples and numbers.
+            try
+            {
+                SqliteDatabaseOperation.CreateImageConvertSettingTable();
+                SqliteDatabaseOperation.CreateWhatsAppLiveSettingsTable();
+                SqliteDatabaseOperation.CreateFlowByWaSampleTable();
+                SqliteDatabaseOperation.CreateGrammerTable();
+            }
+            catch
+            {
+            }
             // The index is created after the table it belongs to. A failure here does not affect
             // reading the settings.
             try
@@ -135,11 +147,8 @@ namespace JaldaRo
                                 // checks that it exists or that it is well formed.
                                 pdffilepath = configdatatable.Rows[i]["Value"].ToString().Trim();
                             }
-                            else if (configdatatable.Rows[i]["Key"].ToString().ToLower().Trim() == "textfilepath".ToString().ToLower().Trim())
+                            else if (configdatatable.Rows[i]["Key"].ToString().ToLower().Trim() == "textfilepathtxt".ToString().ToLower().Trim())
                             {
-                                // The stored key "textfilepath" fills the field textfilepathtxt.
-                                // Because the key and the field have different names, a search for
-                                // one will not turn up the other.
                                 textfilepathtxt = configdatatable.Rows[i]["Value"].ToString().Trim();
                             }
                             else if (configdatatable.Rows[i]["Key"].ToString().ToLower().Trim() == "pdftoimagepath".ToString().ToLower().Trim())
@@ -1660,10 +1669,8 @@ namespace JaldaRo
                                         {
                                             pdffilepath = configdatatable.Rows[i]["Value"].ToString().Trim();
                                         }
-                                        else if (configdatatable.Rows[i]["Key"].ToString().ToLower().Trim() == "textfilepath".ToString().ToLower().Trim())
+                                        else if (configdatatable.Rows[i]["Key"].ToString().ToLower().Trim() == "textfilepathtxt".ToString().ToLower().Trim())
                                         {
-                                            // Here too the key "textfilepath" fills
-                                            // textfilepathtxt.
                                             textfilepathtxt = configdatatable.Rows[i]["Value"].ToString().Trim();
                                         }
                                         else if (configdatatable.Rows[i]["Key"].ToString().ToLower().Trim() == "pdftoimagepath".ToString().ToLower().Trim())

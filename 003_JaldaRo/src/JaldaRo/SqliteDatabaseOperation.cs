@@ -669,6 +669,213 @@ namespace JaldaRo
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CreateImageConvertSettingTable()
+        {
+            var istable = checkTableIsExistAny1("ImageConvertSettingTable");
+
+            if (istable == false)
+            {
+                SQLiteConnection conn = new SQLiteConnection(connectionString);
+                try
+                {
+                    using (SQLiteCommand ycmd = new SQLiteCommand("create table ImageConvertSettingTable(id integer primary key autoincrement,Name TEXT,SuccessIndex TEXT,AppendLast TEXT,AppendFirst TEXT,Flag TEXT,SubStringStart TEXT,SubStringEnd TEXT,JoinOther TEXT,IsReverse TEXT,IsMob TEXT,IsEmail TEXT,SearchInBehind TEXT,SearchValueStart TEXT,SearchAddress TEXT,OnlyFor TEXT,SpaceIndex TEXT)", conn))
+                    {
+                        conn.Open();
+                        ycmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    }
+                    catch
+                    {
+                    }
+                }
+                finally
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CreateWhatsAppLiveSettingsTable()
+        {
+            var istable = checkTableIsExistAny1("WhatsAppLiveSettings");
+
+            if (istable == false)
+            {
+                SQLiteConnection conn = new SQLiteConnection(connectionString);
+                try
+                {
+                    using (SQLiteCommand ycmd = new SQLiteCommand("create table WhatsAppLiveSettings(id integer primary key autoincrement,BearToken TEXT,source TEXT,sender TEXT,accesstoken TEXT,content_type TEXT,message TEXT,timeout TEXT)", conn))
+                    {
+                        conn.Open();
+                        ycmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    }
+                    catch
+                    {
+                    }
+                }
+                finally
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+
+            // Each sending profile's content_type names its template tables, so they are made for
+            // every profile present; only letters, digits and underscores are taken as a name.
+            DataTable profiles = Select("SELECT content_type FROM WhatsAppLiveSettings");
+            for (int i = 0; profiles != null && i < profiles.Rows.Count; i++)
+            {
+                string type = profiles.Rows[i]["content_type"].ToString().Trim().ToLower();
+                if (System.Text.RegularExpressions.Regex.IsMatch(type, "^[A-Za-z0-9_]+$"))
+                {
+                    update("create table if not exists " + type + "DynamicGrammar(id integer primary key autoincrement)");
+                    update("create table if not exists " + type + "Data(id integer primary key autoincrement,Name TEXT,TagName TEXT,DateFormat TEXT)");
+                    update("create table if not exists body" + type + "Data(id integer primary key autoincrement,TagName TEXT,DateFormat TEXT)");
+                    update("create table if not exists button" + type + "Data(id integer primary key autoincrement,ColumWorkingType TEXT,TagName TEXT,DateFormat TEXT)");
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CreateFlowByWaSampleTable()
+        {
+            var istable = checkTableIsExistAny1("FlowByWaSample");
+
+            if (istable == false)
+            {
+                SQLiteConnection conn = new SQLiteConnection(connectionString);
+                try
+                {
+                    using (SQLiteCommand ycmd = new SQLiteCommand("create table FlowByWaSample(id integer primary key autoincrement,syskey TEXT,WhatsappMessage TEXT,RequestType TEXT,sender TEXT,apikey TEXT,timeout TEXT)", conn))
+                    {
+                        conn.Open();
+                        ycmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    }
+                    catch
+                    {
+                    }
+                }
+                finally
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CreateGrammerTable()
+        {
+            var istable = checkTableIsExistAny1("Grammer");
+
+            if (istable == false)
+            {
+                SQLiteConnection conn = new SQLiteConnection(connectionString);
+                try
+                {
+                    using (SQLiteCommand ycmd = new SQLiteCommand("create table Grammer(id integer primary key autoincrement,SystemKey TEXT,isactive TEXT,MobileNumber TEXT)", conn))
+                    {
+                        conn.Open();
+                        ycmd.ExecuteNonQuery();
+                        conn.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    }
+                    catch
+                    {
+                    }
+                }
+                finally
+                {
+                    try
+                    {
+                        conn.Close();
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int InsertEmailTbl(string FromEmail, string PasswordValue, string AuthEmail, string ToEmail, string CC, string BCC, string DisplayName, string HostValue, string PortValue, string Timeout, string IsSSL, string IsHtml, string SendPdfText, string IsActive, string SubjectValue, string BodyValue)
         {
             int result = 0;
