@@ -497,7 +497,7 @@ namespace JaldaRo
                                 // unknown, the value stays empty.
                                 if (successStart != -1 && successEnd != -1)
                                 {
-                                    string s3 = successmsg.Substring(successStart, successEnd);
+                                    string s3 = successmsg.Substring(successStart, successEnd - successStart);
 
                                     if (isSuccessReverse)
                                     {
@@ -539,6 +539,48 @@ namespace JaldaRo
                 r.Status = false;
                 return r;
             }
+        }
+
+        /// <summary>
+        /// Undoes RegexCheck's token swap, in reverse order, once the setting names are in, so the
+        /// pattern is a regex again. The "(?..." entries after "(?" never apply, so only "(?" comes
+        /// back.
+        /// </summary>
+        private static string DecodePattern(string pattern)
+        {
+            return pattern
+                .Replace(@"{×", @"(3,)")
+                .Replace(@"{ã", @"(,3)")
+                .Replace(@"{²", @"(2,3)")
+                .Replace(@"{¹", @"(3)")
+                .Replace(@"\Æ", @"\p{L}")
+                .Replace(@"\§", @"\p{Sc}")
+                .Replace(@"\³", @"\p{P}")
+                .Replace(@"{?", @"(?")
+                .Replace(@"\þ", @"\B")
+                .Replace(@"\¡", @"\G")
+                .Replace(@"\ä", @"\Z")
+                .Replace(@"\Ï", @"\A")
+                .Replace(@"\®", @"\c")
+                .Replace(@"\ê", @"\u")
+                .Replace(@"\ã", @"\x")
+                .Replace(@"\Ý", @"\t")
+                .Replace(@"\ô", @"\n")
+                .Replace(@"\÷", @"\b")
+                .Replace(@"\ò", @"\S")
+                .Replace(@"\Ú", @"\s")
+                .Replace(@"\Ô", @"\W")
+                .Replace(@"\¥", @"\w")
+                .Replace(@"\Ñ", @"\D")
+                .Replace(@"\µ", @"\d")
+                .Replace(@"\Ð", @"\$")
+                .Replace(@"\¤", @"\)")
+                .Replace(@"\¢", @"\^")
+                .Replace(@"\<", @"\[")
+                .Replace(@"\¼", @"\?")
+                .Replace(@"\¬", @"\\")
+                .Replace(@"\ß", @"\*")
+                .Replace(@"\#", @"\(");
         }
 
         /// <summary>
@@ -759,8 +801,8 @@ namespace JaldaRo
                                 // Each listed token is swapped for another sequence before the
                                 // setting names are applied. The replacements run strictly in this
                                 // order: after "(?" has been rewritten, the later entries that
-                                // begin with "(?" no longer find their text. The two bracket
-                                // escapes both map to the same sequence.
+                                // begin with "(?" no longer find their text. DecodePattern swaps
+                                // them back once the names are in.
                                 successGrammerWithFilterPattern = joinSplit
                                 .Replace(@"\(",@"\#")
                                 .Replace(@"\*",@"\ß")
@@ -768,11 +810,11 @@ namespace JaldaRo
                                 .Replace(@"\?",@"\¼")
                                 .Replace(@"\[",@"\<")
                                 .Replace(@"\^",@"\¢")
-                                .Replace(@"\)",@"\#")
+                                .Replace(@"\)",@"\¤")
                                 .Replace(@"\$",@"\Ð")
-                                .Replace(@"\d",@"\+")
+                                .Replace(@"\d",@"\µ")
                                 .Replace(@"\D",@"\Ñ")
-                                .Replace(@"\w",@"\{")
+                                .Replace(@"\w",@"\¥")
                                 .Replace(@"\W",@"\Ô")
                                 .Replace(@"\s",@"\Ú")
                                 .Replace(@"\S",@"\ò")
@@ -803,7 +845,7 @@ namespace JaldaRo
                                 .Replace(@"(?P<1>subexpression)",@"{9")
                                 .Replace(@"(?P=1)",@"{=")
                                 .Replace(@"(?{ code })",@"{2")
-                                .Replace(@"(3)",@"{3")
+                                .Replace(@"(3)",@"{¹")
                                 .Replace(@"(2,3)",@"{²")
                                 .Replace(@"(,3)",@"{ã")
                                 .Replace(@"(3,)",@"{×");
@@ -820,11 +862,11 @@ namespace JaldaRo
                                             {
                                                 try
                                                 {
-                                                    // Each setting Name is used as a case-insensitive
-                                                    // regex and replaced inside the pattern text. A
-                                                    // failure on one row is swallowed, and that row's
-                                                    // replacement is skipped.
-                                                    successGrammerWithFilterPattern = Regex.Replace(successGrammerWithFilterPattern, dtMatPattern.Rows[i]["Name"].ToString().ToLower().Trim(), dtMatPattern.Rows[i]["Pattern"].ToString(), RegexOptions.IgnoreCase);
+                                                    // Each setting Name is found as text, ignoring
+                                                    // case, and replaced by that row's SuccessIndex
+                                                    // pattern. A failure on one row is swallowed, and
+                                                    // that row's replacement is skipped.
+                                                    successGrammerWithFilterPattern = Regex.Replace(successGrammerWithFilterPattern, Regex.Escape(dtMatPattern.Rows[i]["Name"].ToString().ToLower().Trim()), dtMatPattern.Rows[i]["SuccessIndex"].ToString(), RegexOptions.IgnoreCase);
                                                 }
                                                 catch
                                                 {
@@ -842,7 +884,7 @@ namespace JaldaRo
                                 grammerMsg = grammerMsg.ToString();
                                 // A pattern that is not a valid regex throws here. The outer
                                 // handler then returns Status false, and no later piece is tried.
-                                rx = new Regex(successGrammerWithFilterPattern, RegexOptions.IgnoreCase);
+                                rx = new Regex(DecodePattern(successGrammerWithFilterPattern), RegexOptions.IgnoreCase);
                                 match = rx.Match(grammerMsg);
 
                                 if (match.Success)
@@ -1142,11 +1184,11 @@ namespace JaldaRo
                                 .Replace(@"\?", @"\¼")
                                 .Replace(@"\[", @"\<")
                                 .Replace(@"\^", @"\¢")
-                                .Replace(@"\)", @"\#")
+                                .Replace(@"\)", @"\¤")
                                 .Replace(@"\$", @"\Ð")
-                                .Replace(@"\d", @"\+")
+                                .Replace(@"\d", @"\µ")
                                 .Replace(@"\D", @"\Ñ")
-                                .Replace(@"\w", @"\{")
+                                .Replace(@"\w", @"\¥")
                                 .Replace(@"\W", @"\Ô")
                                 .Replace(@"\s", @"\Ú")
                                 .Replace(@"\S", @"\ò")
@@ -1177,7 +1219,7 @@ namespace JaldaRo
                                 .Replace(@"(?P<1>subexpression)", @"{9")
                                 .Replace(@"(?P=1)", @"{=")
                                 .Replace(@"(?{ code })", @"{2")
-                                .Replace(@"(3)", @"{3")
+                                .Replace(@"(3)", @"{¹")
                                 .Replace(@"(2,3)", @"{²")
                                 .Replace(@"(,3)", @"{ã")
                                 .Replace(@"(3,)", @"{×");
@@ -1194,7 +1236,7 @@ namespace JaldaRo
                                     {
                                         try
                                         {
-                                            successGrammerWithFilterPattern = Regex.Replace(successGrammerWithFilterPattern, dtMatPattern.Rows[i]["Name"].ToString().ToLower().Trim(), dtMatPattern.Rows[i]["Pattern"].ToString(), RegexOptions.IgnoreCase);
+                                            successGrammerWithFilterPattern = Regex.Replace(successGrammerWithFilterPattern, Regex.Escape(dtMatPattern.Rows[i]["Name"].ToString().ToLower().Trim()), dtMatPattern.Rows[i]["SuccessIndex"].ToString(), RegexOptions.IgnoreCase);
                                         }
                                         catch
                                         {
@@ -1212,7 +1254,7 @@ namespace JaldaRo
                         grammerMsg = grammerMsg.ToString();
                         // An invalid pattern throws here, and the outer handler returns Status
                         // false.
-                        rx = new Regex(successGrammerWithFilterPattern, RegexOptions.IgnoreCase);
+                        rx = new Regex(DecodePattern(successGrammerWithFilterPattern), RegexOptions.IgnoreCase);
                         match = rx.Match(grammerMsg);
 
                         if (match.Success)
