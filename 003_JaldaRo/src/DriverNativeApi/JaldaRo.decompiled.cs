@@ -317,9 +317,9 @@ public class PdfToImage
                         }
                     }
                 }
-                // The format match is case-insensitive and ignores surrounding spaces, so "
-                // Vertical " is accepted. The per-page JPEGs stay on disk after stitching.
-                if (format.ToLower().Trim() == "vertical")
+                // The format match is case-insensitive and ignores surrounding spaces, so " V "
+                // is accepted. The per-page JPEGs stay on disk after stitching.
+                if (format.ToLower().Trim() == "v")
                 {
                     try
                     {
@@ -373,7 +373,7 @@ public class PdfToImage
                     }
                     return itemlist1;
                 }
-                else if (format.ToLower().Trim() == "horizontal")
+                else if (format.ToLower().Trim() == "h")
                 {
                     try
                     {
@@ -448,10 +448,10 @@ public class PdfToImage
                 }
                 try
                 {
-                    // The error log is written only when the print-log setting equals "Yes",
+                    // The error log is written only when the print-log setting equals "True",
                     // ignoring case. One file per day is named by the short date, so the name
                     // follows the current culture's date format.
-                    if (printdatalog.Equals("Yes", StringComparison.CurrentCultureIgnoreCase))
+                    if (printdatalog.Equals("True", StringComparison.CurrentCultureIgnoreCase))
                     {
                         System.IO.File.AppendAllText(path11 + DateTime.Now.ToShortDateString() + ".txt", Environment.NewLine + Environment.NewLine + "PDFtoImage Error:" + Environment.NewLine + e.ToString());
                     }

@@ -53,8 +53,8 @@ namespace JaldaRo
                 bool isocr_enable = false;
 
                 // OCR runs if either the gs or the sg setting asks for it, although each check
-                // below uses the OCR text only when its own flag is "yes".
-                if (gsocr_check.ToString().Trim().ToLower() == "yes" || sgocr_check.ToString().Trim().ToLower() == "yes")
+                // below uses the OCR text only when its own flag is "True".
+                if (gsocr_check.ToString().Trim().ToLower() == "true" || sgocr_check.ToString().Trim().ToLower() == "true")
                 {
                     isocr_enable = true;
                 }
@@ -217,13 +217,13 @@ namespace JaldaRo
                 }
 
 
-                // The gs check reads the OCR text only when gsocr is "yes"; otherwise it reads the
-                // extracted text. If gsocr is "no" but sgocr is "yes", OCR still runs, but this
+                // The gs check reads the OCR text only when gsocr is "True"; otherwise it reads the
+                // extracted text. If gsocr is "False" but sgocr is "True", OCR still runs, but this
                 // check ignores its output.
-                if (localclientgenable.ToString().Trim().ToLower() == "yes")
+                if (localclientgenable.ToString().Trim().ToLower() == "true")
                 {
 
-                    if (gsocr_check.ToString().Trim().ToLower() == "yes")
+                    if (gsocr_check.ToString().Trim().ToLower() == "true")
                     {
                         gp = gb.RegexCheck(readRealTimeTextFileData.ToString(), findgrammer.ToString());
                     }
@@ -242,9 +242,9 @@ namespace JaldaRo
 
 
                 // Same choice for the split check, decided by sgocr.
-                if (devicegenable.ToString().Trim().ToLower() == "yes")
+                if (devicegenable.ToString().Trim().ToLower() == "true")
                 {
-                    if (sgocr_check.ToString().Trim().ToLower() == "yes")
+                    if (sgocr_check.ToString().Trim().ToLower() == "true")
                     {
                         gp2 = gb.SplitRegex(readRealTimeTextFileData.ToString());
                     }

@@ -967,9 +967,9 @@ namespace JaldaRo
 
                         if (multiplesendmob.ToString().Trim().ToLower() == "true")
                         {
-                            // The fixed list accepts ':' and ',' as separators, and empty entries
+                            // The fixed list is saved with "@@" between numbers, and empty entries
                             // are dropped.
-                            string[] mobNumbers = System.Text.RegularExpressions.Regex.Split(multiplesendmobList, ":|,");
+                            string[] mobNumbers = System.Text.RegularExpressions.Regex.Split(multiplesendmobList, "@@");
 
                             if (mobNumbers.Length != 0)
                             {

@@ -206,7 +206,7 @@ namespace JaldaRo
                                                         try
                                                         {
                                                             string isMob = Program.readPdfAndCheckGrammerPojo.grammer.dynamicGrammerPojos[i].isMob.ToString();
-                                                            if (isMob.ToString().Trim().ToLower() == "1")
+                                                            if (isMob.ToString().Trim().ToLower() == "true")
                                                             {
 
 
@@ -448,7 +448,7 @@ namespace JaldaRo
                                                         try
                                                         {
                                                             string isMob = Program.readPdfAndCheckGrammerPojo.grammerSplit.dynamicGrammerPojos[i].isMob.ToString();
-                                                            if (isMob.ToString().Trim().ToLower() == "1")
+                                                            if (isMob.ToString().Trim().ToLower() == "true")
                                                             {
 
 
@@ -688,7 +688,7 @@ namespace JaldaRo
                         if (phone.Count <= 0)
                         {
                             string opengoneformobile = Program.openmobdialog;
-                            if (opengoneformobile.ToString().Trim().ToLower() == "1")
+                            if (opengoneformobile.ToString().Trim().ToLower() == "true")
                             {
 
                                 int showmsgboxtype = 1;
@@ -757,9 +757,9 @@ namespace JaldaRo
                                 catch
                                 {
                                 }
-                                if (multiplesendmob.ToString().Trim().ToLower() == "1")
+                                if (multiplesendmob.ToString().Trim().ToLower() == "true")
                                 {
-                                    string[] videofind = System.Text.RegularExpressions.Regex.Split(mobmul, "\r\n");
+                                    string[] videofind = System.Text.RegularExpressions.Regex.Split(mobmul, "@@");
 
                                     if (videofind.Length > 0)
                                     {
@@ -1812,9 +1812,9 @@ namespace JaldaRo
                             catch
                             {
                             }
-                            if (multiplesendmob.ToString().Trim().ToLower() == "1")
+                            if (multiplesendmob.ToString().Trim().ToLower() == "true")
                             {
-                                if (confirmdialogmultiplesend.ToString().Trim().ToLower() == "1")
+                                if (confirmdialogmultiplesend.ToString().Trim().ToLower() == "true")
                                 {
                                     //confirm popup
                                     int pop = 20;
@@ -1862,7 +1862,7 @@ namespace JaldaRo
                                 }
                                 else
                                 {
-                                    string[] videofind = System.Text.RegularExpressions.Regex.Split(mobmul, "\r\n");
+                                    string[] videofind = System.Text.RegularExpressions.Regex.Split(mobmul, "@@");
 
                                     if (videofind.Length > 0)
                                     {
@@ -1915,7 +1915,7 @@ namespace JaldaRo
                             {
                                 confirmwhatsappsend = "";
                             }
-                            if (confirmwhatsappsend.ToString().ToLower().Trim() == "1")
+                            if (confirmwhatsappsend.ToString().ToLower().Trim() == "true")
                             {
                                 ConfirmSend confirmSend = new ConfirmSend(phne, "FlowByWhatsappNew");
                                 confirmSend.ShowDialog();

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using JaldaRo;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The sample row's RequestType is none of the senders, and every confirmation is closed unsent,
+    /// so nothing is ever sent.
+    /// </summary>
+    public class ThirdPartyWhatsAppTests
+    {
+        private static void UseSample(string openDialog, string multiple, string confirmMultiple)
+        {
+            TestFiles.UseDatabase(new Dictionary<string, string> { { "pdffilepath", "/srv/pdf" } });
+            Program.ReadParam();
+            TestFiles.AddRow("FlowByWaSample", new Dictionary<string, string> { { "syskey", "flow1" }, { "WhatsappMessage", "Hello" }, { "RequestType", "0" } });
+            Program.whatsapplogic = "flow1";
+            Program.readPdfAndCheckGrammerPojo = null;
+            Program.gsenable = "False";
+            Program.sgenable = "False";
+            Program.gsocr = "False";
+            Program.sgocr = "False";
+            Program.opentimeformsgbox = "5";
+            Program.openmobdialog = openDialog;
+            Program.multiplesendmob = multiple;
+            Program.confirmdialogmultiplesend = confirmMultiple;
+            Program.mobilelistmultiple = "111@@222";
+            Program.confirmwhatsappsend = "true";
+        }
+
+        [Fact]
+        public void MultipleSendOffersTheSavedNumbersThenConfirms()
+        {
+            UseSample("False", "True", "true");
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42" });
+
+            List<string> dialogs = TestFiles.AnswerDialogs(() => new ThirdPartyWhatsApp().SendMsg(pdf, ""));
+
+            Assert.Equal(new[] { "EnterMobileMultiple:111,222", "ConfirmSend:111,222" }, dialogs);
+        }
+
+        [Fact]
+        public void NoNumberAsksForOneWhenTheDialogIsOn()
+        {
+            UseSample("True", "False", "false");
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42" });
+
+            List<string> dialogs = TestFiles.AnswerDialogs(() => new ThirdPartyWhatsApp().SendMsg(pdf, ""), "98765 43210");
+
+            Assert.Equal(new[] { "EnterMobile:", "ConfirmSend:9876543210" }, dialogs);
+        }
+
+        [Fact]
+        public void ARuleMarkedAsMobileGivesTheNumber()
+        {
+            UseSample("False", "False", "false");
+            TestFiles.AddRow("ImageConvertSettingTable", new Dictionary<string, string> { { "Name", "[cust]" }, { "SuccessIndex", @"(?<cust>\d{10})" }, { "Flag", "RGX" }, { "IsMob", "true" } });
+            Program.gsenable = "True";
+            Program.findgrammer = "Customer [cust]";
+            string pdf = TestFiles.MakePdf(new[] { "Customer 9876543210" });
+
+            List<string> dialogs = TestFiles.AnswerDialogs(() => new ThirdPartyWhatsApp().SendMsg(pdf, ""));
+
+            Assert.Equal(new[] { "ConfirmSend:9876543210" }, dialogs);
+        }
+    }
+}
