@@ -255,55 +255,55 @@ namespace JaldaRo
                         // If this replacement throws, the catch tries again with an empty
                         // replacement. An exception from that second attempt goes to the outer
                         // catch and ends all remaining steps.
-                        reqData = Regex.Replace(reqData, "[#date-Custom]", DateTime.Now.ToString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#date-Custom]"), DateTime.Now.ToString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#date-Custom]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#date-Custom]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.Contains("[#TimeLong]", StringComparison.CurrentCultureIgnoreCase))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeLong]", DateTime.Now.ToLongTimeString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeLong]"), DateTime.Now.ToLongTimeString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeLong]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeLong]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.Contains("[#TimeShort]", StringComparison.CurrentCultureIgnoreCase))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeShort]", DateTime.Now.ToShortTimeString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeShort]"), DateTime.Now.ToShortTimeString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeShort]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeShort]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.Contains("[#DateLong]", StringComparison.CurrentCultureIgnoreCase))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#DateLong]", DateTime.Now.ToLongDateString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateLong]"), DateTime.Now.ToLongDateString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#DateLong]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateLong]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.Contains("[#DateShort]", StringComparison.CurrentCultureIgnoreCase))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#DateShort]", DateTime.Now.ToShortDateString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateShort]"), DateTime.Now.ToShortDateString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#DateShort]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateShort]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 // Each step from here on has its own try. A failing step leaves the text as it was
@@ -313,161 +313,161 @@ namespace JaldaRo
                 // boundary.
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#filepath]", DateTime.Now.ToString("filepath"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#filepath]"), DateTime.Now.ToString("filepath"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-mm-dd-yy]", DateTime.Now.ToString("MM-dd-yy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-mm-dd-yy]"), DateTime.Now.ToString("MM-dd-yy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-M-d-yy]", DateTime.Now.ToString("M-d-yy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-M-d-yy]"), DateTime.Now.ToString("M-d-yy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yy-mm-dd]", DateTime.Now.ToString("yy-MM-dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yy-mm-dd]"), DateTime.Now.ToString("yy-MM-dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yy-mm-ddUnderScore]", DateTime.Now.ToString("yy_MM_dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yy-mm-ddUnderScore]"), DateTime.Now.ToString("yy_MM_dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy-MM-dd]", DateTime.Now.ToString("yyyy-MM-dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy-MM-dd]"), DateTime.Now.ToString("yyyy-MM-dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy-mm]", DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy-mm]"), DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy_mm_dd]", DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy_mm_dd]"), DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyyUnderScoremmUnderScoreDD]", DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyyUnderScoremmUnderScoreDD]"), DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-mm-yyyy]", DateTime.Now.ToString("dd-MM-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-mm-yyyy]"), DateTime.Now.ToString("dd-MM-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-m-yyyy]", DateTime.Now.ToString("dd-M-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-m-yyyy]"), DateTime.Now.ToString("dd-M-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-m-yyyyUnderScore]", DateTime.Now.ToString("dd_M_yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-m-yyyyUnderScore]"), DateTime.Now.ToString("dd_M_yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-mm-yyyyUnderScore]", DateTime.Now.ToString("dd_MM_yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-mm-yyyyUnderScore]"), DateTime.Now.ToString("dd_MM_yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-DD-MMMM]", DateTime.Now.ToString("dd-MMMM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-DD-MMMM]"), DateTime.Now.ToString("dd-MMMM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-MMMMyyyy]", DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-MMMMyyyy]"), DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
                     // Unlike the 24-hour step further down, this pattern uses hh, the 12-hour
                     // clock.
-                    reqData = Regex.Replace(reqData, "[#date-dd-mm-yyyyTime]", DateTime.Now.ToString("dd-MM-yyyy_hhmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-mm-yyyyTime]"), DateTime.Now.ToString("dd-MM-yyyy_hhmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-MMM-yyyyTime]", DateTime.Now.ToString("dd_MMM_yyyy_hh_mm_ss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-MMM-yyyyTime]"), DateTime.Now.ToString("dd_MMM_yyyy_hh_mm_ss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-ddMMMyyyyTime]", DateTime.Now.ToString("ddMMMyyyy_hhmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-ddMMMyyyyTime]"), DateTime.Now.ToString("ddMMMyyyy_hhmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-MMMM-yyyy]", DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-MMMM-yyyy]"), DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-DD-MMMMTime]", DateTime.Now.ToString("dd-MMMM_hhmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-DD-MMMMTime]"), DateTime.Now.ToString("dd-MMMM_hhmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-DDMMYYTime]", DateTime.Now.ToString("dd-MMMM-yyyy_HHmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-DDMMYYTime]"), DateTime.Now.ToString("dd-MMMM-yyyy_HHmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy-MM]", DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy-MM]"), DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyyMM]", DateTime.Now.ToString("yyyyMM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyyMM]"), DateTime.Now.ToString("yyyyMM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-MMyyyy]", DateTime.Now.ToString("MMyyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-MMyyyy]"), DateTime.Now.ToString("MMyyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyyMMdd]", DateTime.Now.ToString("yyyyMMdd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyyMMdd]"), DateTime.Now.ToString("yyyyMMdd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-MMddyyyy]", DateTime.Now.ToString("MMddyyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-MMddyyyy]"), DateTime.Now.ToString("MMddyyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-ddMMyyyy]", DateTime.Now.ToString("ddMMyyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-ddMMyyyy]"), DateTime.Now.ToString("ddMMyyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yymmdd]", DateTime.Now.ToString("yyMMdd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yymmdd]"), DateTime.Now.ToString("yyMMdd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-mmddyy]", DateTime.Now.ToString("MMddyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-mmddyy]"), DateTime.Now.ToString("MMddyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-ddmmyy]", DateTime.Now.ToString("ddMMyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-ddmmyy]"), DateTime.Now.ToString("ddMMyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
                     // This is the last step, so anything inserted by earlier steps is already part
                     // of the text it runs on.
-                    reqData = Regex.Replace(reqData, "[#DateTime-D-M-yyyy hh mm ss]", DateTime.Now.ToString("D-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#DateTime-D-M-yyyy hh mm ss]"), DateTime.Now.ToString("D-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
 
@@ -499,55 +499,55 @@ namespace JaldaRo
                     {
                         // If this throws, the catch retries with an empty replacement. A failure
                         // there ends all later steps through the outer catch.
-                        reqData = Regex.Replace(reqData, "[#date-Custom]", DateTime.Now.ToString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#date-Custom]"), DateTime.Now.ToString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#date-Custom]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#date-Custom]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.ToLower().Contains("[#TimeLong]".ToLower()))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeLong]", DateTime.Now.ToLongTimeString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeLong]"), DateTime.Now.ToLongTimeString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeLong]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeLong]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.ToLower().Contains("[#TimeShort]".ToLower()))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeShort]", DateTime.Now.ToShortTimeString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeShort]"), DateTime.Now.ToShortTimeString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#TimeShort]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#TimeShort]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.ToLower().Contains("[#DateLong]".ToLower()))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#DateLong]", DateTime.Now.ToLongDateString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateLong]"), DateTime.Now.ToLongDateString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#DateLong]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateLong]"), "", RegexOptions.IgnoreCase);
                     }
                 }
                 if (reqData.ToLower().Contains("[#DateShort]".ToLower()))
                 {
                     try
                     {
-                        reqData = Regex.Replace(reqData, "[#DateShort]", DateTime.Now.ToShortDateString(), RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateShort]"), DateTime.Now.ToShortDateString(), RegexOptions.IgnoreCase);
                     }
                     catch
                     {
-                        reqData = Regex.Replace(reqData, "[#DateShort]", "", RegexOptions.IgnoreCase);
+                        reqData = Regex.Replace(reqData, Regex.Escape("[#DateShort]"), "", RegexOptions.IgnoreCase);
                     }
                 }
 
@@ -555,157 +555,157 @@ namespace JaldaRo
                 // does not stop the rest.
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#filepath]", DateTime.Now.ToString("filepath"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#filepath]"), DateTime.Now.ToString("filepath"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-mm-dd-yy]", DateTime.Now.ToString("MM-dd-yy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-mm-dd-yy]"), DateTime.Now.ToString("MM-dd-yy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-M-d-yy]", DateTime.Now.ToString("M-d-yy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-M-d-yy]"), DateTime.Now.ToString("M-d-yy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yy-mm-dd]", DateTime.Now.ToString("yy-MM-dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yy-mm-dd]"), DateTime.Now.ToString("yy-MM-dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yy-mm-ddUnderScore]", DateTime.Now.ToString("yy_MM_dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yy-mm-ddUnderScore]"), DateTime.Now.ToString("yy_MM_dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy-MM-dd]", DateTime.Now.ToString("yyyy-MM-dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy-MM-dd]"), DateTime.Now.ToString("yyyy-MM-dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy-mm]", DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy-mm]"), DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy_mm_dd]", DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy_mm_dd]"), DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyyUnderScoremmUnderScoreDD]", DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyyUnderScoremmUnderScoreDD]"), DateTime.Now.ToString("yyyy_MM_dd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-mm-yyyy]", DateTime.Now.ToString("dd-MM-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-mm-yyyy]"), DateTime.Now.ToString("dd-MM-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-m-yyyy]", DateTime.Now.ToString("dd-M-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-m-yyyy]"), DateTime.Now.ToString("dd-M-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-m-yyyyUnderScore]", DateTime.Now.ToString("dd_M_yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-m-yyyyUnderScore]"), DateTime.Now.ToString("dd_M_yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-mm-yyyyUnderScore]", DateTime.Now.ToString("dd_MM_yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-mm-yyyyUnderScore]"), DateTime.Now.ToString("dd_MM_yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-DD-MMMM]", DateTime.Now.ToString("dd-MMMM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-DD-MMMM]"), DateTime.Now.ToString("dd-MMMM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-MMMMyyyy]", DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-MMMMyyyy]"), DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-mm-yyyyTime]", DateTime.Now.ToString("dd-MM-yyyy_hhmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-mm-yyyyTime]"), DateTime.Now.ToString("dd-MM-yyyy_hhmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-MMM-yyyyTime]", DateTime.Now.ToString("dd_MMM_yyyy_hh_mm_ss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-MMM-yyyyTime]"), DateTime.Now.ToString("dd_MMM_yyyy_hh_mm_ss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-ddMMMyyyyTime]", DateTime.Now.ToString("ddMMMyyyy_hhmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-ddMMMyyyyTime]"), DateTime.Now.ToString("ddMMMyyyy_hhmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-dd-MMMM-yyyy]", DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-dd-MMMM-yyyy]"), DateTime.Now.ToString("dd-MMMM-yyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-DD-MMMMTime]", DateTime.Now.ToString("dd-MMMM_hhmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-DD-MMMMTime]"), DateTime.Now.ToString("dd-MMMM_hhmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-DDMMYYTime]", DateTime.Now.ToString("dd-MMMM-yyyy_HHmmss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-DDMMYYTime]"), DateTime.Now.ToString("dd-MMMM-yyyy_HHmmss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyy-MM]", DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyy-MM]"), DateTime.Now.ToString("yyyy-MM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyyMM]", DateTime.Now.ToString("yyyyMM"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyyMM]"), DateTime.Now.ToString("yyyyMM"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-MMyyyy]", DateTime.Now.ToString("MMyyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-MMyyyy]"), DateTime.Now.ToString("MMyyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yyyyMMdd]", DateTime.Now.ToString("yyyyMMdd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yyyyMMdd]"), DateTime.Now.ToString("yyyyMMdd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-MMddyyyy]", DateTime.Now.ToString("MMddyyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-MMddyyyy]"), DateTime.Now.ToString("MMddyyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-ddMMyyyy]", DateTime.Now.ToString("ddMMyyyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-ddMMyyyy]"), DateTime.Now.ToString("ddMMyyyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-yymmdd]", DateTime.Now.ToString("yyMMdd"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-yymmdd]"), DateTime.Now.ToString("yyMMdd"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-mmddyy]", DateTime.Now.ToString("MMddyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-mmddyy]"), DateTime.Now.ToString("MMddyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#date-ddmmyy]", DateTime.Now.ToString("ddMMyy"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#date-ddmmyy]"), DateTime.Now.ToString("ddMMyy"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, "[#DateTime-D-M-yyyy hh mm ss]", DateTime.Now.ToString("D-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#DateTime-D-M-yyyy hh mm ss]"), DateTime.Now.ToString("D-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 // This is the text after every step, including steps that found nothing to change.
