@@ -1,12 +1,16 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using JaldaRo;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The sample row's RequestType is none of the senders, and every confirmation is closed unsent,
-    /// so nothing is ever sent.
+    /// The sample row's RequestType is none of the senders and every confirmation is closed unsent;
+    /// the one sender called goes through a proxy that is this test's own listener on 127.0.0.1.
     /// </summary>
     public class ThirdPartyWhatsAppTests
     {
@@ -63,6 +67,35 @@ namespace Tests
             List<string> dialogs = TestFiles.AnswerDialogs(() => new ThirdPartyWhatsApp().SendMsg(pdf, ""));
 
             Assert.Equal(new[] { "ConfirmSend:9876543210" }, dialogs);
+        }
+
+        [Fact]
+        public void CampaignUrlKeepsTheMsgParameterName()
+        {
+            TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            Task<string> requestLine = Task.Run(() =>
+            {
+                using (TcpClient client = proxy.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    string line = new StreamReader(stream).ReadLine();
+                    byte[] answer = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                    stream.Write(answer, 0, answer.Length);
+                    return line;
+                }
+            });
+            IWebProxy given = WebRequest.DefaultWebProxy;
+            // The request goes to this test's own listener on 127.0.0.1, which answers it and
+            // passes nothing on.
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port);
+
+            new ThirdPartyWhatsApp().wotsappcampaign("9876543210", "Hello", "key1", "10");
+
+            WebRequest.DefaultWebProxy = given;
+            proxy.Stop();
+            Assert.True(requestLine.Wait(5000));
+            Assert.EndsWith("phno=9876543210&msg=Hello HTTP/1.1", requestLine.Result);
         }
     }
 }

@@ -4129,7 +4129,7 @@ namespace JaldaRo
 
                 url = Regex.Replace(url, "APIKEY", apikey, RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "PHONE", number, RegexOptions.IgnoreCase);
-                url = Regex.Replace(url, "MSG", msg, RegexOptions.IgnoreCase);
+                url = Regex.Replace(url, "MSG", msg);
 
 
                 var client = new RestClient(url);
@@ -4296,7 +4296,7 @@ namespace JaldaRo
 
                 url = Regex.Replace(url, "APIKEY", apikey, RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "PHONE", number, RegexOptions.IgnoreCase);
-                url = Regex.Replace(url, "MSG", msg, RegexOptions.IgnoreCase);
+                url = Regex.Replace(url, "MSG", msg);
                 url = Regex.Replace(url, "DOCURL", pdfurl, RegexOptions.IgnoreCase);
 
                 var client = new RestClient(url);
