@@ -19,7 +19,7 @@ namespace JaldaRo
 			{
 				// A null or blank saved setting falls back to the same default key, so the later
 				// comparison never sees null.
-				string text = Properties.Settings.Default.notisendtype;
+				string text = Program.notisendtype;
 				if (text == null)
 				{
 					text = StringTable.ox8xz5qqq5(9632);
