@@ -665,10 +665,12 @@ namespace JaldaRo
             {
                 if (dataTable.Rows.Count > 0)
                 {
+                    String givenMsg = msg;
                     for (int i = 0; i < dataTable.Rows.Count; i++)
                     {
                         try
                         {
+                            msg = givenMsg;
                             // DataRow values become strings through ToString, so DBNull arrives as
                             // an empty string and is caught by the blank checks. Each required
                             // blank field shows its own notification and skips only this account.
@@ -1312,9 +1314,8 @@ namespace JaldaRo
                             {
                                 // When set, the text of every page is extracted with iTextSharp,
                                 // in page order, cleaned by a table regex and appended to msg. msg
-                                // is a parameter shared across the account loop, so each later
-                                // account with this setting also receives the text appended for
-                                // earlier accounts.
+                                // starts again from the given text for each account, so each
+                                // account gets the PDF text once.
                                 if (pdfTextNew)
                                 {
                                     iTextSharp.text.pdf.PdfReader pdfReader = new iTextSharp.text.pdf.PdfReader(filePath);
