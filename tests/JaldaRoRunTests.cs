@@ -72,6 +72,29 @@ namespace Tests
         }
 
         [Fact]
+        public void RunPrintsAChainCopyOnTheChosenPrinter()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 44" });
+            TestFiles.UseDatabase(new Dictionary<string, string>
+            {
+                { "enablechainprinter", "True" }, { "defaultchainprinter", "pdf" }, { "papersize", "A4" },
+            });
+            int before = PrintedJobs();
+
+            Program.Run(pdf);
+
+            Assert.Equal(before + 1, PrintedJobs());
+        }
+
+        private static int PrintedJobs()
+        {
+            var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o PDF") { UseShellExecute = false, RedirectStandardOutput = true });
+            string jobs = lpstat.StandardOutput.ReadToEnd();
+            lpstat.WaitForExit();
+            return jobs.Split('\n').Count(line => line.StartsWith("PDF-"));
+        }
+
+        [Fact]
         public void ReadGivesTheTextOfEveryPage()
         {
             string pdf = TestFiles.MakePdf(new[] { "Invoice No 42", "Total 100" }, new[] { "Mobile 9876543210" });

@@ -108,6 +108,47 @@ namespace Tests
         }
 
         [Fact]
+        public void GrammerBrowseReadsTheSamplePdfAndValidateShowsItsFields()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42", "Total 100" });
+            Form1 form = Open();
+            Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "tabPage5");
+            Timer chooser = new Timer { Interval = 100 };
+            chooser.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && f.AcceptButton != null).ToList())
+                {
+                    Descendants(open).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
+                    open.AcceptButton.PerformClick();
+                }
+            };
+            chooser.Start();
+            Get<Button>(form, "grammerbrowsefilebtn").PerformClick();
+            chooser.Stop();
+            Assert.Equal("Invoice No 42 Total 100", Get<TextBox>(form, "grammerfilevaluetxt").Text);
+
+            Get<TextBox>(form, "grammerfindvaluetxt").Text = @"Invoice No (?<invoice>\d+)";
+            List<string> shown = Answering(form, () => Get<Button>(form, "grammervalidatebtn").PerformClick());
+            Assert.Contains(shown, text => text.Contains("SUCCESS") && text.Contains("42"));
+            form.Close();
+        }
+
+        [Fact]
+        public void ChosenPrinterListsItsPaperSizes()
+        {
+            Form1 form = Open();
+            ComboBox printers = Get<ComboBox>(form, "printernamecombo");
+            printers.SelectedItem = "PDF";
+            Assert.Contains("A4", Get<ComboBox>(form, "papersizetxt").Items.Cast<string>());
+            form.Close();
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
+        [Fact]
         public void TemplateSavedAndLoadedBack()
         {
             Form1 form = Open();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -100,7 +101,9 @@ namespace JaldaRo
             }
             if (IsOn(enablechainprinter))
             {
-                string printer = defaultchainprinter;
+                // The settings window saves the printer's name in lower case.
+                string printer = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Cast<string>()
+                    .FirstOrDefault(name => string.Equals(name, defaultchainprinter, StringComparison.OrdinalIgnoreCase)) ?? defaultchainprinter;
                 if (IsOn(dialogchainprinter))
                 {
                     using (PrintDialog printDialog = new PrintDialog())
