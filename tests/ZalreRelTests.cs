@@ -143,6 +143,20 @@ namespace Tests
             form.Close();
         }
 
+        [Fact]
+        public void CountersShowWhatJaldaRoCounted()
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "userCount.txt"), "4");
+            File.WriteAllText(Path.Combine(Application.StartupPath, "PrintuserCount.txt"), "7");
+            new CounterFileWriter().SendWhatsapp();
+            new CounterFileWriter().SendChainPrint();
+
+            Form1 form = Open();
+            Assert.Equal("Current Counter :- 5", Get<Label>(form, "label55").Text);
+            Assert.Equal("Current Counter :- 8", Get<Label>(form, "label56").Text);
+            form.Close();
+        }
+
         private static IEnumerable<Control> Descendants(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
