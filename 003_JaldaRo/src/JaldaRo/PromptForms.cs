@@ -12,6 +12,7 @@ namespace JaldaRo
     public class EnterMobile : Form
     {
         protected TextBox mobileText = new TextBox();
+        protected Button okButton = new Button { Text = "OK", DialogResult = DialogResult.OK };
         private Timer closeTimer = new Timer();
 
         public EnterMobile(int seconds)
@@ -21,11 +22,10 @@ namespace JaldaRo
             TopMost = true;
             ClientSize = new Size(320, 90);
             mobileText.SetBounds(10, 10, 300, 24);
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            ok.SetBounds(230, 55, 80, 26);
-            AcceptButton = ok;
+            okButton.SetBounds(230, 55, 80, 26);
+            AcceptButton = okButton;
             Controls.Add(mobileText);
-            Controls.Add(ok);
+            Controls.Add(okButton);
             closeTimer.Interval = Math.Max(1, seconds) * 1000;
             closeTimer.Tick += (s, e) => { closeTimer.Stop(); Close(); };
             closeTimer.Start();
@@ -50,7 +50,7 @@ namespace JaldaRo
             mobileText.SetBounds(10, 10, 300, 180);
             mobileText.Text = string.Join(Environment.NewLine, phones);
             AcceptButton = null;
-            Controls[1].Top = 205;
+            okButton.Top = 205;
         }
     }
 
@@ -98,7 +98,6 @@ namespace JaldaRo
                 Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
                 ok.SetBounds(250, 75, 80, 26);
                 box.Controls.AddRange(new Control[] { label, ok });
-                box.DialogResult = defaultResult;
                 Timer timer = new Timer { Interval = Math.Max(1, timeout) };
                 timer.Tick += (s, e) => { timer.Stop(); box.DialogResult = defaultResult; box.Close(); };
                 timer.Start();

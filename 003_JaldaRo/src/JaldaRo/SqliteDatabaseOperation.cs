@@ -668,17 +668,20 @@ namespace JaldaRo
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CreateImageConvertSettingTable()
+        /// <summary>
+        /// Runs createSql when the table is missing; a failure is logged like the other Create
+        /// methods do.
+        /// </summary>
+        private static void CreateTable(string table, string createSql)
         {
-            var istable = checkTableIsExistAny1("ImageConvertSettingTable");
+            var istable = checkTableIsExistAny1(table);
 
             if (istable == false)
             {
                 SQLiteConnection conn = new SQLiteConnection(connectionString);
                 try
                 {
-                    using (SQLiteCommand ycmd = new SQLiteCommand("create table ImageConvertSettingTable(id integer primary key autoincrement,Name TEXT,SuccessIndex TEXT,AppendLast TEXT,AppendFirst TEXT,Flag TEXT,SubStringStart TEXT,SubStringEnd TEXT,JoinOther TEXT,IsReverse TEXT,IsMob TEXT,IsEmail TEXT,SearchInBehind TEXT,SearchValueStart TEXT,SearchAddress TEXT,OnlyFor TEXT,SpaceIndex TEXT)", conn))
+                    using (SQLiteCommand ycmd = new SQLiteCommand(createSql, conn))
                     {
                         conn.Open();
                         ycmd.ExecuteNonQuery();
@@ -717,51 +720,15 @@ namespace JaldaRo
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void CreateImageConvertSettingTable()
+        {
+            CreateTable("ImageConvertSettingTable", "create table ImageConvertSettingTable(id integer primary key autoincrement,Name TEXT,SuccessIndex TEXT,AppendLast TEXT,AppendFirst TEXT,Flag TEXT,SubStringStart TEXT,SubStringEnd TEXT,JoinOther TEXT,IsReverse TEXT,IsMob TEXT,IsEmail TEXT,SearchInBehind TEXT,SearchValueStart TEXT,SearchAddress TEXT,OnlyFor TEXT,SpaceIndex TEXT)");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreateWhatsAppLiveSettingsTable()
         {
-            var istable = checkTableIsExistAny1("WhatsAppLiveSettings");
-
-            if (istable == false)
-            {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
-                try
-                {
-                    using (SQLiteCommand ycmd = new SQLiteCommand("create table WhatsAppLiveSettings(id integer primary key autoincrement,BearToken TEXT,source TEXT,sender TEXT,accesstoken TEXT,content_type TEXT,message TEXT,timeout TEXT)", conn))
-                    {
-                        conn.Open();
-                        ycmd.ExecuteNonQuery();
-                        conn.Close();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    try
-                    {
-                        conn.Close();
-                    }
-                    catch
-                    {
-                    }
-
-                    try
-                    {
-                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
-                    }
-                    catch
-                    {
-                    }
-                }
-                finally
-                {
-                    try
-                    {
-                        conn.Close();
-                    }
-                    catch
-                    {
-                    }
-                }
-            }
+            CreateTable("WhatsAppLiveSettings", "create table WhatsAppLiveSettings(id integer primary key autoincrement,BearToken TEXT,source TEXT,sender TEXT,accesstoken TEXT,content_type TEXT,message TEXT,timeout TEXT)");
 
             // Each sending profile's content_type names its template tables, so they are made for
             // every profile present; only letters, digits and underscores are taken as a name.
@@ -782,97 +749,13 @@ namespace JaldaRo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreateFlowByWaSampleTable()
         {
-            var istable = checkTableIsExistAny1("FlowByWaSample");
-
-            if (istable == false)
-            {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
-                try
-                {
-                    using (SQLiteCommand ycmd = new SQLiteCommand("create table FlowByWaSample(id integer primary key autoincrement,syskey TEXT,WhatsappMessage TEXT,RequestType TEXT,sender TEXT,apikey TEXT,timeout TEXT)", conn))
-                    {
-                        conn.Open();
-                        ycmd.ExecuteNonQuery();
-                        conn.Close();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    try
-                    {
-                        conn.Close();
-                    }
-                    catch
-                    {
-                    }
-
-                    try
-                    {
-                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
-                    }
-                    catch
-                    {
-                    }
-                }
-                finally
-                {
-                    try
-                    {
-                        conn.Close();
-                    }
-                    catch
-                    {
-                    }
-                }
-            }
+            CreateTable("FlowByWaSample", "create table FlowByWaSample(id integer primary key autoincrement,syskey TEXT,WhatsappMessage TEXT,RequestType TEXT,sender TEXT,apikey TEXT,timeout TEXT)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CreateGrammerTable()
         {
-            var istable = checkTableIsExistAny1("Grammer");
-
-            if (istable == false)
-            {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
-                try
-                {
-                    using (SQLiteCommand ycmd = new SQLiteCommand("create table Grammer(id integer primary key autoincrement,SystemKey TEXT,isactive TEXT,MobileNumber TEXT)", conn))
-                    {
-                        conn.Open();
-                        ycmd.ExecuteNonQuery();
-                        conn.Close();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    try
-                    {
-                        conn.Close();
-                    }
-                    catch
-                    {
-                    }
-
-                    try
-                    {
-                        File.AppendAllText(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "       " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
-                    }
-                    catch
-                    {
-                    }
-                }
-                finally
-                {
-                    try
-                    {
-                        conn.Close();
-                    }
-                    catch
-                    {
-                    }
-                }
-            }
+            CreateTable("Grammer", "create table Grammer(id integer primary key autoincrement,SystemKey TEXT,isactive TEXT,MobileNumber TEXT)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
