@@ -20,6 +20,22 @@ namespace Tests
             };
         }
 
+        [Fact]
+        public void RunReadsAScannedPageByOcrAndFindsTheGrammerInIt()
+        {
+            string pdf = TestFiles.MakeImagePdf("Invoice No 4217");
+            TestFiles.UseDatabase(new Dictionary<string, string>
+            {
+                { "gsenable", "True" }, { "gsocr", "True" }, { "findgrammer", @"Invoice No (?<invoice>\d+)" },
+                { "pdftoimagepath", TestFiles.NewFolder() }, { "dpitxt", "150" },
+            });
+
+            Program.Run(pdf);
+
+            Assert.Contains("Invoice No 4217", Program.readPdfAndCheckGrammerPojo.readPdf);
+            Assert.Equal("4217", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.invoice);
+        }
+
         private static (HttpListener, Task<string>) Listen(out string url)
         {
             int port = new System.Random().Next(20000, 40000);
@@ -54,6 +70,23 @@ namespace Tests
             Assert.Contains("name=\"file\"", received.Result);
             Assert.Equal("http://127.0.0.1/files/printed.pdf", link);
             Assert.Contains("Invoice No 42", Program.readPdfAndCheckGrammerPojo.readPdf);
+            listener.Stop();
+        }
+
+        [Fact]
+        public void RunUploadsWithThePostMethodTheSettingsWindowSaves()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 45" });
+            var (listener, received) = Listen(out string url);
+            Dictionary<string, string> settings = UploadSettings("True", url);
+            settings["uploadfileurlmethod"] = "POST";
+            TestFiles.UseDatabase(settings);
+
+            string link = Program.Run(pdf);
+
+            Assert.True(received.Wait(10000));
+            Assert.Contains("%PDF", received.Result);
+            Assert.Equal("http://127.0.0.1/files/printed.pdf", link);
             listener.Stop();
         }
 

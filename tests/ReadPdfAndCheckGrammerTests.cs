@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using JaldaRo;
 using Xunit;
 
@@ -30,16 +29,6 @@ namespace Tests
 
             Assert.True(result.grammer.Status);
             Assert.True(result.grammerSplit.Status);
-        }
-
-        [Fact]
-        public void ReadWithOcrOnRendersThePagesForOcr()
-        {
-            Switches("False", "True");
-
-            new ReadPdfAndCheckGrammer().read(TestFiles.MakePdf(new[] { "Invoice No 42" }));
-
-            Assert.Single(Directory.GetFiles(Program.pdftoimagepath, "*.jpg"));
         }
     }
 }

@@ -47,6 +47,30 @@ namespace Tests
         }
 
         /// <summary>
+        /// A one-page PDF whose lines are only pixels of a picture: no text to extract, only to OCR.
+        /// </summary>
+        public static string MakeImagePdf(params string[] lines)
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(1240, 1754))
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+            using (System.Drawing.Font font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 40))
+            using (MemoryStream png = new MemoryStream())
+            {
+                graphics.Clear(System.Drawing.Color.White);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    graphics.DrawString(lines[i], font, System.Drawing.Brushes.Black, 80, 100 + 90 * i);
+                }
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                PdfDocumentBuilder builder = new PdfDocumentBuilder();
+                builder.AddPage(PageSize.A4).AddPng(png.ToArray(), new PdfRectangle(0, 0, 595, 842));
+                string path = Path.Combine(NewFolder(), "scanned.pdf");
+                File.WriteAllBytes(path, builder.Build());
+                return path;
+            }
+        }
+
+        /// <summary>
         /// Points the program at a new database with the setting table and the given settings.
         /// </summary>
         public static void UseDatabase(Dictionary<string, string> settings = null)

@@ -309,11 +309,11 @@ public class PdfToImage
                             {
                                 System.IO.Directory.CreateDirectory(pdftoimagepath);
                             }
-                            string imagepath = pdftoimagepath + "" + pdfFilenamess + ".jpg";
+                            string imagepath = (pdftoimagepath + "" + pdfFilenamess + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar);
                             // The path is added to the list before Save. If Save throws, the outer
                             // catch returns null, so a partial list never reaches the caller.
                             imagelist.Add(imagepath);
-                            image.Save(imagepath.Replace('\\', System.IO.Path.DirectorySeparatorChar), codecInfo, encoderParameters);
+                            image.Save(imagepath, codecInfo, encoderParameters);
                         }
                     }
                 }
@@ -332,7 +332,7 @@ public class PdfToImage
                     }
 
                         var pdfFilenamess = RandomStringLowerUpperOnlyWithAlphaNumeric(5) + RandomStringLowerUpperOnlyWithAlphaNumeric(6) + RandomStringUpperOnlyWithAlphaNumeric(8);
-                    string imagepath = margeimagepath + "" + pdfFilenamess + ".jpg";
+                    string imagepath = (margeimagepath + "" + pdfFilenamess + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
                     string[] files = new string[imagelist.Count];
                     for (int i = 0; i < imagelist.Count; i++)
@@ -342,7 +342,7 @@ public class PdfToImage
                     // CombineImageVertically returns null when any page fails to load. Save on
                     // that null then throws, and the outer catch turns this into a null result.
                     var CombineImageVer=CombineImageVertically(files);
-                    CombineImageVer.Save(imagepath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    CombineImageVer.Save(imagepath);
                     try
                     {
                         CombineImageVer.Dispose();
@@ -385,7 +385,7 @@ public class PdfToImage
 
                     }
                     var pdfFilenamess = RandomStringLowerUpperOnlyWithAlphaNumeric(5) + RandomStringLowerUpperOnlyWithAlphaNumeric(6) + RandomStringUpperOnlyWithAlphaNumeric(8);
-                    string imagepath = margeimagepath + "" + pdfFilenamess + ".jpg";
+                    string imagepath = (margeimagepath + "" + pdfFilenamess + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
                     string[] files = new string[imagelist.Count];
                     for (int i = 0; i < imagelist.Count; i++)
@@ -393,7 +393,7 @@ public class PdfToImage
                         files[i] = imagelist[i].ToString();
                     }
                     var CombineImageHori = CombineImageHorizontal(files);
-                    CombineImageHori.Save(imagepath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    CombineImageHori.Save(imagepath);
                     try
                     {
                         CombineImageHori.Dispose();

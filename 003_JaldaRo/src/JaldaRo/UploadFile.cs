@@ -120,8 +120,8 @@ namespace JaldaRo
                     }
                     return "";
                 }
-                // GET is rejected by name. Any other value except post_file is rejected further
-                // down with the same message.
+                // GET is rejected by name. Any other value except post and post_file is rejected
+                // further down with the same message.
                 if (text3.ToString().Trim().ToLower() == "get")
                 {
                     try
@@ -134,16 +134,27 @@ namespace JaldaRo
                     }
                     return "";
                 }
-                if (text3.ToString().Trim().ToLower() == "post_file")
+                if (text3.ToString().Trim().ToLower() == "post_file" || text3.ToString().Trim().ToLower() == "post")
                 {
+                    IRestResponse restResponse = null;
+                    string text4;
+                    if (text3.ToString().Trim().ToLower() == "post_file")
+                    {
                     RestClient restClient = new RestClient(text2);
                     restClient.Timeout = num * 1000;
                     RestRequest restRequest = new RestRequest(Method.POST);
                     // The form field name "file" is fixed, and the file is read from filePath when
                     // the request is executed.
                     restRequest.AddFile("file", filePath);
-                    IRestResponse restResponse = restClient.Execute(restRequest);
-                    string text4 = restResponse.Content;
+                    restResponse = restClient.Execute(restRequest);
+                    text4 = restResponse.Content;
+                    }
+                    else
+                    {
+                        // Post sends the file as a multipart form; its failures are logged there
+                        // and answer "".
+                        text4 = UploadFilesToRemoteUrl(num * 1000, text2, filePath, printlog, text);
+                    }
                     string text5 = "";
                     string text6 = "";
                     // ErrorMessage and ErrorException can be null, so each one is read in its own
