@@ -107,11 +107,11 @@ namespace Tests
             Application.DoEvents();
         }
 
-        [Fact]
-        public void GrammerBrowseReadsTheSamplePdfAndValidateShowsItsFields()
+        /// <summary>
+        /// Presses the Grammer tab's Browse and picks the PDF in the file dialog it opens.
+        /// </summary>
+        private static void BrowseGrammerPdf(Form1 form, string pdf)
         {
-            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42", "Total 100" });
-            Form1 form = Open();
             Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "tabPage5");
             Timer chooser = new Timer { Interval = 100 };
             chooser.Tick += (s, e) =>
@@ -125,6 +125,28 @@ namespace Tests
             chooser.Start();
             Get<Button>(form, "grammerbrowsefilebtn").PerformClick();
             chooser.Stop();
+        }
+
+        [Fact]
+        public void GrammerBrowseWithOcrReadsTheScannedPageThroughTheOcrHelper()
+        {
+            Form1 form = Open();
+            Get<CheckBox>(form, "gsocr").Checked = true;
+            Get<TextBox>(form, "imagepathtxt").Text = TestFiles.NewFolder();
+            Get<TextBox>(form, "dpitxt").Text = "150";
+
+            BrowseGrammerPdf(form, TestFiles.MakeImagePdf("Invoice No 4217"));
+
+            Assert.Contains("Invoice No 4217", Get<TextBox>(form, "grammerfilevaluetxt").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void GrammerBrowseReadsTheSamplePdfAndValidateShowsItsFields()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 42", "Total 100" });
+            Form1 form = Open();
+            BrowseGrammerPdf(form, pdf);
             Assert.Equal("Invoice No 42 Total 100", Get<TextBox>(form, "grammerfilevaluetxt").Text);
 
             Get<TextBox>(form, "grammerfindvaluetxt").Text = @"Invoice No (?<invoice>\d+)";

@@ -101,7 +101,7 @@ namespace ZalreRel
             {
                 if (Directory.Exists(box.Text.ToString()))
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", box.Text.ToString());
+                    System.Diagnostics.Process.Start("explorer.exe", box.Text.ToString().Replace('\\', Path.DirectorySeparatorChar));
                 }
                 else
                 {

@@ -143,7 +143,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = pdffiletxt.Text.ToString();
+                    string argument = pdffiletxt.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
@@ -166,7 +166,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = imagepathtxt.Text.ToString();
+                    string argument = imagepathtxt.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
@@ -189,7 +189,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = margeimagetxt.Text.ToString();
+                    string argument = margeimagetxt.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
@@ -212,7 +212,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = BmpPathtxt.Text.ToString();
+                    string argument = BmpPathtxt.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
@@ -235,7 +235,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = QrPathtxt.Text.ToString();
+                    string argument = QrPathtxt.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
@@ -258,7 +258,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = deviceexepath.Text.ToString();
+                    string argument = deviceexepath.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
@@ -280,7 +280,7 @@ namespace ZalreRel
                 {
                     string fileName = "explorer.exe";
 
-                    string argument = logpathtxt.Text.ToString();
+                    string argument = logpathtxt.Text.ToString().Replace('\\', Path.DirectorySeparatorChar);
 
                     System.Diagnostics.Process.Start(fileName, argument);
                 }
