@@ -476,7 +476,7 @@ public class PdfToImage
                 int height = 0;
                 foreach (string image in files)
                 {
-                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image);
                     width += bitmap.Width;
                     height = bitmap.Height > height ? bitmap.Height : height;
 
@@ -532,7 +532,7 @@ public class PdfToImage
 
                 foreach (string image in files)
                 {
-                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(image);
                     if (bitmap.Width > width)
                     {
                         width = bitmap.Width;
