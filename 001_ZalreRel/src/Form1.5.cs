@@ -13,12 +13,12 @@ namespace ZalreRel
         /// Checks a message's text against a template that may list several alternatives separated
         /// by '|'. Returns "Success 1 1 1 1 1" for a plain exact match, "Success" followed by 75
         /// "@@"-separated field values for a placeholder match, "Fail" or an empty string for no
-        /// match, and "Success" with no fields when anything throws.
+        /// match, and "Fail" when anything throws.
         /// </summary>
         public string RegexCheck(string grammerMsg, string successGrammer)
         {
-            // Every exception lands in the catch below and is reported as "Success" with no
-            // fields. This covers a null template or message, which throws at the first Replace,
+            // Every exception lands in the catch below and is reported as "Fail".
+            // This covers a null template or message, which throws at the first Replace,
             // and a template whose literal text is not a valid regular expression.
             try
             {
@@ -175,7 +175,7 @@ namespace ZalreRel
                             // message, and case is ignored. Template text outside placeholders is
                             // read as regex syntax, so characters such as '.', '?', '+' or '['
                             // keep their regex meaning. A template holding an unbalanced '['
-                            // throws, and the catch then reports "Success".
+                            // throws, and the catch then reports "Fail".
                             Regex regex1 = new Regex(strs, RegexOptions.IgnoreCase);
                             Match match1 = regex1.Match(grammerMsg);
                             // Text placeholders use greedy [\s\S]+, which spans line breaks. When
@@ -391,7 +391,12 @@ namespace ZalreRel
                                 .Replace("<dvalue22>", "(?<dvalue22>\\d+)")
                                 .Replace("<dvalue23>", "(?<dvalue23>\\d+)")
                                 .Replace("<dvalue24>", "(?<dvalue24>\\d+)")
-                                .Replace("<dvalue25>", "(?<dvalue25>\\d+)");
+                                .Replace("<dvalue25>", "(?<dvalue25>\\d+)")
+                                .Replace("<dmob>", "(?<dmob>\\d+)")
+                                .Replace("<dmob1>", "(?<dmob1>\\d+)")
+                                .Replace("<dmob2>", "(?<dmob2>\\d+)")
+                                .Replace("<dmob3>", "(?<dmob3>\\d+)")
+                                .Replace("<dmob4>", "(?<dmob4>\\d+)");
 
                             grammerMsg = grammerMsg.ToString();
                             Regex regex1 = new Regex(strs, RegexOptions.IgnoreCase);
@@ -493,8 +498,8 @@ namespace ZalreRel
             }
             catch
             {
-                // Any failure reports success with no extracted fields.
-                return "Success";
+                // Any failure reports no match.
+                return "Fail";
             }
 
         }
