@@ -1037,8 +1037,8 @@ namespace ZalreRel
                                     if (emailsto.ToString().Trim() != "")
                                     {
                                         // This uses the same "$$" separator and blank-entry rule
-                                        // as the CC list. If nothing is entered, the mail has no
-                                        // To recipients.
+                                        // as the CC list. If nothing is entered, the mail is sent
+                                        // to the sender.
                                         string[] toemailsarr = System.Text.RegularExpressions.Regex.Split(emailsto, "\\$\\$");
 
                                         if (toemailsarr.Length > 0)
@@ -1062,7 +1062,7 @@ namespace ZalreRel
                                     toemails.Add(fromemail);
                                 }
 
-                                if (toemails.Count < 0)
+                                if (toemails.Count == 0)
                                 {
                                     toemails = new List<string>();
 
