@@ -374,7 +374,7 @@ namespace ZalreRel
            tag.ToString().Trim().ToLower() == "<sgst>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<total>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<totaltax>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<url>".ToString().Trim().ToLower() ||
            tag.ToString().Trim().ToLower() == "<value1>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<value2>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<value3>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<value4>".ToString().Trim().ToLower() ||
            tag.ToString().Trim().ToLower() == "<value>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<csdate>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<cldate>".ToString().Trim().ToLower() || 
-                tag.ToString().Trim().ToLower() == "<cstime>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<cldate>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<csdate>".ToString().Trim().ToLower())
+                tag.ToString().Trim().ToLower() == "<cstime>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<cltime>".ToString().Trim().ToLower() || tag.ToString().Trim().ToLower() == "<cdate>".ToString().Trim().ToLower())
                 {
                     bl = true;
                 }
