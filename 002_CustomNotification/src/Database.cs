@@ -147,7 +147,7 @@ namespace CustomNotification
                     try
                     {
                         SQLiteDataAdapter adapter = new SQLiteDataAdapter("Select * from NotiTbl where trim(lower(FormNo)) = @no", connection);
-                        adapter.SelectCommand.Parameters.AddWithValue("@no", no.ToString().Trim());
+                        adapter.SelectCommand.Parameters.AddWithValue("@no", no.ToString().Trim().ToLowerInvariant());
                         connection.Open();
                         DataTable dt = new DataTable();
                         adapter.Fill(dt);
