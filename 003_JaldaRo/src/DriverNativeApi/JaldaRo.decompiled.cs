@@ -453,7 +453,7 @@ public class PdfToImage
                     // follows the current culture's date format.
                     if (printdatalog.Equals("True", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        System.IO.File.AppendAllText(path11 + DateTime.Now.ToShortDateString() + ".txt", Environment.NewLine + Environment.NewLine + "PDFtoImage Error:" + Environment.NewLine + e.ToString());
+                        System.IO.File.AppendAllText(path11 + DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-') + ".txt", Environment.NewLine + Environment.NewLine + "PDFtoImage Error:" + Environment.NewLine + e.ToString());
                     }
                 }
                 catch
