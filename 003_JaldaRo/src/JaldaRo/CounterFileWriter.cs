@@ -73,7 +73,7 @@ namespace JaldaRo
 		}
 
 		/// <summary>
-		/// Writes to a per-day file such as Logs\20240131_log.txt. Each call overwrites that day's
+		/// Writes to a per-day file such as Logs\20240131_log.txt. Each call appends to that day's
 		/// earlier text, and if the Logs folder is absent the write fails silently.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace JaldaRo
 				bool flag = File.Exists(Application.StartupPath + "\\Logs\\" + DateTime.Now.Date.ToString("yyyyMMdd") + "_log.txt");
 				if (flag)
 				{
-					File.WriteAllText(Application.StartupPath + "\\Logs\\" + DateTime.Now.Date.ToString("yyyyMMdd") + "_log.txt", sss.ToString());
+					File.AppendAllText(Application.StartupPath + "\\Logs\\" + DateTime.Now.Date.ToString("yyyyMMdd") + "_log.txt", sss.ToString());
 				}
 				else
 				{
