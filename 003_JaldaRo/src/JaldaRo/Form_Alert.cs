@@ -94,6 +94,7 @@ namespace JaldaRo
                         // Closing here fires FormClosing, which releases this notice's stack slot.
                         if (this.Opacity == 0.0)
                         {
+                            animationTimer.Stop();
                             this.Close();
                         } break;
                 }
