@@ -119,7 +119,7 @@ namespace JaldaRo
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
 
 
