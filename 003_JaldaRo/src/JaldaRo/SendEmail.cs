@@ -1675,6 +1675,24 @@ namespace JaldaRo
                                 {
                                 }
                             }
+                            finally
+                            {
+                                try
+                                {
+                                    smtp.Dispose();
+                                }
+                                catch
+                                {
+                                }
+
+                                try
+                                {
+                                    mailMessage.Dispose();
+                                }
+                                catch
+                                {
+                                }
+                            }
                         }
                         catch (Exception ex)
                         {
