@@ -495,6 +495,12 @@ namespace JaldaRo
             return returnValue;
         }
 
+        private static string JsonEscape(string value)
+        {
+            string quoted = JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SendMsg(string filePath, string res)
         {
@@ -1278,7 +1284,7 @@ namespace JaldaRo
                                                                 string data = "";
                                                                 if (dtCheck.Rows[0]["TagName"].ToString().Trim() != "")
                                                                 {
-                                                                    data = GetString(dtCheck.Rows[0]["TagName"].ToString().Trim(), res, dtCheck.Rows[0]["DateFormat"].ToString().Trim());
+                                                                    data = JsonEscape(GetString(dtCheck.Rows[0]["TagName"].ToString().Trim(), res, dtCheck.Rows[0]["DateFormat"].ToString().Trim()));
                                                                 }
 
                                                                 isModeExist = true;
@@ -1304,7 +1310,7 @@ namespace JaldaRo
                                                                         string data = "";
                                                                         if (dtCheck.Rows[vv]["TagName"].ToString().Trim() != "")
                                                                         {
-                                                                            data = GetString(dtCheck.Rows[vv]["TagName"].ToString().Trim(), res, dtCheck.Rows[vv]["DateFormat"].ToString().Trim());
+                                                                            data = JsonEscape(GetString(dtCheck.Rows[vv]["TagName"].ToString().Trim(), res, dtCheck.Rows[vv]["DateFormat"].ToString().Trim()));
                                                                         }
 
                                                                         if (vv == 0)
@@ -1346,7 +1352,7 @@ namespace JaldaRo
                                                                     string data = "";
                                                                     if (dtCheck.Rows[vv]["TagName"].ToString().Trim() != "")
                                                                     {
-                                                                        data = GetString(dtCheck.Rows[vv]["TagName"].ToString().Trim(), res, dtCheck.Rows[vv]["DateFormat"].ToString().Trim());
+                                                                        data = JsonEscape(GetString(dtCheck.Rows[vv]["TagName"].ToString().Trim(), res, dtCheck.Rows[vv]["DateFormat"].ToString().Trim()));
                                                                     }
 
                                                                     if (vv == 0)
@@ -1459,7 +1465,7 @@ namespace JaldaRo
                                                                 StringBuilder sbButton = new StringBuilder();
                                                                 // The button index is the row position, so the row
                                                                 // order must match the template's button order.
-                                                                sbButton.Append("{\"type\":\"button\",\"sub_type\":\"url\",\"index\":\"" + vv + "\",\"parameters\":[{\"type\":\"text\",\"text\":\"" + buttonValue + "\"}]}");
+                                                                sbButton.Append("{\"type\":\"button\",\"sub_type\":\"url\",\"index\":\"" + vv + "\",\"parameters\":[{\"type\":\"text\",\"text\":\"" + JsonEscape(buttonValue) + "\"}]}");
 
                                                                 if (tempReplaceText.ToString().Trim() == "")
                                                                 {
