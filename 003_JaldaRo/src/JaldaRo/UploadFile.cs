@@ -288,7 +288,7 @@ namespace JaldaRo
                 {
                     if (printlog.Equals("true", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        File.AppendAllText(text + DateTime.Now.ToShortDateString() + ".txt", Environment.NewLine + Environment.NewLine + "Upload Exception:" + Environment.NewLine + value.ToString());
+                        File.AppendAllText(text + DateTime.Now.ToShortDateString().Replace("/", "-") + ".txt", Environment.NewLine + Environment.NewLine + "Upload Exception:" + Environment.NewLine + value.ToString());
                     }
                 }
                 catch
@@ -376,7 +376,7 @@ namespace JaldaRo
 					// end with a separator.
 					if (allowPrintLog.Equals("true", StringComparison.CurrentCultureIgnoreCase))
 					{
-						File.AppendAllText(logPath + DateTime.Now.ToShortDateString() + ".txt", Environment.NewLine + Environment.NewLine + "Upload Exception:" + Environment.NewLine + value.ToString());
+						File.AppendAllText(logPath + DateTime.Now.ToShortDateString().Replace("/", "-") + ".txt", Environment.NewLine + Environment.NewLine + "Upload Exception:" + Environment.NewLine + value.ToString());
 					}
 				}
 				catch
