@@ -1228,9 +1228,9 @@ namespace ZalreRel
                                     }
                                     catch (Exception ex)
                                     {
-                                        // smtp and mail are disposed only on the failure path.
-                                        // Dispose failures are ignored so that the original error
-                                        // message is still shown.
+                                        // smtp and mail are disposed before the error is shown, and
+                                        // again in finally. Dispose failures are ignored so that the
+                                        // original error message is still shown.
                                         try
                                         {
                                             smtp.Dispose();
@@ -1250,6 +1250,11 @@ namespace ZalreRel
                                         }
 
                                         MessageBox.Show(ex.Message);
+                                    }
+                                    finally
+                                    {
+                                        smtp.Dispose();
+                                        mail.Dispose();
                                     }
                                 }
                                 catch (Exception ex1)
