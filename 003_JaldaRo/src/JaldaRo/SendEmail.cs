@@ -1665,9 +1665,9 @@ namespace JaldaRo
                                         StringComparison.CurrentCultureIgnoreCase))
                                     {
                                         // The log file name is the folder path, then the short
-                                        // date in the current culture, then a suffix. One file is
+                                        // date in the current culture with "/" as "-", then a suffix. One file is
                                         // written per day.
-                                        File.AppendAllText(logfilepath + DateTime.Now.ToShortDateString() + Resources2.StringTable.Get(216),
+                                        File.AppendAllText(logfilepath + DateTime.Now.ToShortDateString().Replace("/", "-") + Resources2.StringTable.Get(216),
                                             Environment.NewLine + Environment.NewLine + Resources2.StringTable.Get(22744) + Environment.NewLine + ex.ToString());
                                     }
                                 }
@@ -1703,7 +1703,7 @@ namespace JaldaRo
                                 if (printlog.Equals(Resources2.StringTable.Get(204),
                                     StringComparison.CurrentCultureIgnoreCase))
                                 {
-                                    File.AppendAllText(logfilepath + DateTime.Now.ToShortDateString() + Resources2.StringTable.Get(216),
+                                    File.AppendAllText(logfilepath + DateTime.Now.ToShortDateString().Replace("/", "-") + Resources2.StringTable.Get(216),
                                         Environment.NewLine + Environment.NewLine + Resources2.StringTable.Get(22744) + Environment.NewLine + ex.ToString());
                                 }
                             }

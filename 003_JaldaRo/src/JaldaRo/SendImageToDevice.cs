@@ -963,7 +963,7 @@ namespace JaldaRo
 				{
 					if (printLog.Equals(StringTable.Get(204), global::System.StringComparison.CurrentCultureIgnoreCase))
 					{
-						global::System.IO.File.AppendAllText(logFolder + global::System.DateTime.Now.ToShortDateString() + StringTable.Get(216), global::System.Environment.NewLine + global::System.Environment.NewLine + StringTable.Get(18776) + global::System.Environment.NewLine + ex.ToString());
+						global::System.IO.File.AppendAllText(logFolder + global::System.DateTime.Now.ToShortDateString().Replace("/", "-") + StringTable.Get(216), global::System.Environment.NewLine + global::System.Environment.NewLine + StringTable.Get(18776) + global::System.Environment.NewLine + ex.ToString());
 					}
 				}
 				catch

@@ -3076,7 +3076,7 @@ namespace JaldaRo
         static SqliteDatabaseOperation()
         {
             connectionString = Resources2.StringTable.Get(46180) + Application.StartupPath + Resources2.StringTable.Get(46208);
-            file = Application.StartupPath + Resources2.StringTable.Get(46334) + DateTime.Now.ToShortDateString() + Resources2.StringTable.Get(216);
+            file = Application.StartupPath + Resources2.StringTable.Get(46334) + DateTime.Now.ToShortDateString().Replace("/", "-") + Resources2.StringTable.Get(216);
         }
     }
 }
