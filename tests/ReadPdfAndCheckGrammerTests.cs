@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using JaldaRo;
 using Xunit;
 
@@ -29,6 +30,18 @@ namespace Tests
 
             Assert.True(result.grammer.Status);
             Assert.True(result.grammerSplit.Status);
+        }
+
+        [Fact]
+        public void ReadOfAFileThatIsNoPdfFails()
+        {
+            TestFiles.UseDatabase(new Dictionary<string, string> { { "pdffilepath", "/srv/pdf" } });
+            Program.findgrammer = "Invoice";
+            Switches("True", "False");
+            string notPdf = Path.Combine(TestFiles.NewFolder(), "bill.pdf");
+            File.WriteAllText(notPdf, "Invoice No 42");
+
+            Assert.False(new ReadPdfAndCheckGrammer().read(notPdf).Status);
         }
     }
 }
