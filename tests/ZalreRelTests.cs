@@ -347,8 +347,10 @@ namespace Tests
             again.Close();
         }
 
-        [Fact]
-        public void EmailTestSendsTheMailWithThePdfAttached()
+        [Theory]
+        [InlineData("buyer@example.com", "buyer@example.com")]
+        [InlineData("", "shop@example.com")]
+        public void EmailTestSendsTheMailWithThePdfAttached(string to, string recipient)
         {
             Form1 form = Open();
             string pdf = TestFiles.MakePdf(new[] { "Invoice No 42" });
@@ -359,7 +361,7 @@ namespace Tests
             Get<TextBox>(form, "fromemailtxt").Text = "shop@example.com";
             Get<TextBox>(form, "authemailtxt").Text = "shop@example.com";
             Get<TextBox>(form, "emailpasswordtxt").Text = "pw";
-            Get<TextBox>(form, "sendemailtxt").Text = "buyer@example.com";
+            Get<TextBox>(form, "sendemailtxt").Text = to;
             Get<TextBox>(form, "hosttxt").Text = "127.0.0.1";
             Get<TextBox>(form, "emailporttxt").Text = ((IPEndPoint)smtp.LocalEndpoint).Port.ToString();
             Get<CheckBox>(form, "enablesslchk").Checked = false;
@@ -370,7 +372,7 @@ namespace Tests
 
             Assert.Contains("Send Success", shown);
             Assert.True(mail.Wait(10000));
-            Assert.Contains("RCPT TO:<buyer@example.com>", mail.Result);
+            Assert.Contains("RCPT TO:<" + recipient + ">", mail.Result);
             Assert.Contains("Subject: Your bill", mail.Result);
             Assert.Contains("SendEmailFile.pdf", mail.Result);
             smtp.Stop();
