@@ -276,13 +276,15 @@ namespace Tests
             form.Close();
         }
 
-        [Fact]
-        public void SplitGrammerRefusesANameAlreadyUsedByTheGrammerTab()
+        [Theory]
+        [InlineData("<Amount>")]
+        [InlineData("<cdate>")]
+        public void SplitGrammerRefusesANameOfTheGrammerTabOrABuiltInTag(string name)
         {
             Form1 form = Open();
             SqliteDatabaseOperation.InsertRegexTbl("true", "<amount>", "x", "false", "", "", "", "", "", "false");
             Click(form, "toolStripButton13");
-            Get<TextBox>(form, "sgreplacename").Text = "<Amount>";
+            Get<TextBox>(form, "sgreplacename").Text = name;
 
             Assert.Contains("Name already exist in split grammer or default tags or in this", Answering(form, () => Click(form, "toolStripButton14")));
             Assert.Equal(0, SqliteDatabaseOperation.Select("select * from SplitGrammerTbl").Rows.Count);
