@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using JaldaRo;
 using Xunit;
@@ -88,6 +90,30 @@ namespace Tests
             Assert.Contains("%PDF", received.Result);
             Assert.Equal("http://127.0.0.1/files/printed.pdf", link);
             listener.Stop();
+        }
+
+        [Fact]
+        public void RunLogsAFailedUploadUnderACultureWhoseDatesHaveSlashes()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 46" });
+            string logs = TestFiles.NewFolder();
+            Dictionary<string, string> settings = UploadSettings("True", "http://127.0.0.1:1/api/Upload/");
+            settings["uploadfileurlmethod"] = "POST";
+            settings["printlog"] = "true";
+            settings["logfilepath"] = logs + Path.DirectorySeparatorChar;
+            TestFiles.UseDatabase(settings);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                Assert.Equal("", Program.Run(pdf));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Contains("Upload Exception", File.ReadAllText(Assert.Single(Directory.GetFiles(logs))));
         }
 
         [Fact]
