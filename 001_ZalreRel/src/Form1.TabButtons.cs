@@ -1228,9 +1228,13 @@ namespace ZalreRel
                                     }
                                     catch (Exception ex)
                                     {
-                                        // smtp and mail are disposed before the error is shown, and
-                                        // again in finally. Dispose failures are ignored so that the
-                                        // original error message is still shown.
+                                        MessageBox.Show(ex.Message);
+                                    }
+                                    finally
+                                    {
+                                        // smtp and mail are disposed after every send. Dispose
+                                        // failures are ignored so that the original error message
+                                        // still stands.
                                         try
                                         {
                                             smtp.Dispose();
@@ -1248,13 +1252,6 @@ namespace ZalreRel
                                         {
 
                                         }
-
-                                        MessageBox.Show(ex.Message);
-                                    }
-                                    finally
-                                    {
-                                        smtp.Dispose();
-                                        mail.Dispose();
                                     }
                                 }
                                 catch (Exception ex1)

@@ -1626,9 +1626,9 @@ namespace JaldaRo
                                 smtp.Credentials = new NetworkCredential(userID, passwords);
                                 smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                                 // Any exception from building or sending is shown with its
-                                // message. The client and message are disposed, and when logging
-                                // is on the exception is appended to that day's log file.
-                                // Processing then continues with the next account.
+                                // message, and when logging is on the exception is appended to
+                                // that day's log file. The client and message are disposed in
+                                // finally. Processing then continues with the next account.
                                 smtp.Send(mailMessage);
                             }
                             catch (Exception ex)
@@ -1638,22 +1638,6 @@ namespace JaldaRo
                                     InitNotification initNotification = new InitNotification();
                                     initNotification.Init(Resources2.StringTable.Get(22702) + ex.Message,
                                         Resources2.StringTable.Get(11964), Resources2.StringTable.Get(15918));
-                                }
-                                catch
-                                {
-                                }
-
-                                try
-                                {
-                                    smtp.Dispose();
-                                }
-                                catch
-                                {
-                                }
-
-                                try
-                                {
-                                    mailMessage.Dispose();
                                 }
                                 catch
                                 {
