@@ -1232,9 +1232,10 @@ namespace ZalreRel
                                     }
                                     finally
                                     {
-                                        // smtp and mail are disposed after every send. Dispose
-                                        // failures are ignored so that the original error message
-                                        // still stands.
+                                        // smtp and mail are disposed after every send; the
+                                        // attachments by name, as Mono's MailMessage.Dispose leaves
+                                        // them open. Dispose failures are ignored so that the
+                                        // original error message still stands.
                                         try
                                         {
                                             smtp.Dispose();
@@ -1246,6 +1247,7 @@ namespace ZalreRel
 
                                         try
                                         {
+                                            mail.Attachments.Dispose();
                                             mail.Dispose();
                                         }
                                         catch

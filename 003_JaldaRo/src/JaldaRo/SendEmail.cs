@@ -1671,6 +1671,8 @@ namespace JaldaRo
 
                                 try
                                 {
+                                    // Mono's MailMessage.Dispose leaves the attachments open.
+                                    mailMessage.Attachments.Dispose();
                                     mailMessage.Dispose();
                                 }
                                 catch
