@@ -38,19 +38,23 @@ namespace Tests
             Assert.Equal("Ravi", result.dynamicGrammerPojos[0].value);
         }
 
-        [Fact]
-        public void SplitRegexCutsTheValueFromItsStartToItsEnd()
+        [Theory]
+        [InlineData("mail", "mail", "Email", "", "", "Invoice 42 Email ravi@example.com Total 100", "ravi@example.com")]
+        [InlineData("mob", "mob", "Mobile ", "", "", "Invoice 42 Mobile 9876543210 Total 100", "9876543210")]
+        [InlineData("text", "text", "Name ", @"\w", ";", "Invoice 42 Name Ravi Kumar; Total 100", "Ravi Kumar")]
+        public void SplitRegexCutsTheValueFromItsStartToItsEnd(string startMode, string endMode, string splitBy, string startText, string endText, string pdfText, string expected)
         {
             UseRule(new Dictionary<string, string>
             {
-                { "Name", "[mail]" }, { "SuccessIndex", "Email" }, { "SpaceIndex", "1" }, { "Flag", "SPL" },
-                { "SearchValueStart", "mail" }, { "SearchInBehind", "mail" },
+                { "Name", "[field]" }, { "SuccessIndex", splitBy }, { "SpaceIndex", "1" }, { "Flag", "SPL" },
+                { "SearchValueStart", startMode }, { "SearchInBehind", endMode },
+                { "SubStringStart", startText }, { "SubStringEnd", endText },
             });
 
-            GrammerPojo result = new GrammerSetting().SplitRegex("Invoice 42 Email ravi@example.com Total 100");
+            GrammerPojo result = new GrammerSetting().SplitRegex(pdfText);
 
             Assert.True(result.Status);
-            Assert.Equal("ravi@example.com", result.dynamicGrammerPojos[0].value);
+            Assert.Equal(expected, result.dynamicGrammerPojos[0].value);
         }
     }
 }

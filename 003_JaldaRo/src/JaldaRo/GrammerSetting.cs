@@ -391,12 +391,12 @@ namespace JaldaRo
                                     {
                                         try
                                         {
-                                            if (Char.IsDigit(successmsg[t]))
+                                            if (!Char.IsDigit(successmsg[t]))
                                             {
-                                                // The end is set one position before the first digit
-                                                // found after the start. A piece with no digit after
-                                                // the start skips the row.
-                                                successEnd = t - 1;
+                                                // The end is the first non-digit after the start, so
+                                                // the value is the number. A piece whose number runs
+                                                // to its end skips the row.
+                                                successEnd = t;
                                                 break;
                                             }
                                         }
@@ -421,9 +421,9 @@ namespace JaldaRo
                                     string searchValueTextC2 = "";
                                     try
                                     {
-                                        // In "text" end mode the end marker is again taken from
-                                        // SubStringStart, not SubStringEnd.
-                                        searchValueTextC2 = dt.Rows[i]["SubStringStart"].ToString().ToLower().Trim();
+                                        // In "text" end mode the end marker is taken from
+                                        // SubStringEnd.
+                                        searchValueTextC2 = dt.Rows[i]["SubStringEnd"].ToString().ToLower().Trim();
                                     }
                                     catch
                                     {
