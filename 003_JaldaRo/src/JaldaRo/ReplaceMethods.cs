@@ -19,7 +19,7 @@ namespace JaldaRo
 {
     /// <summary>
     /// Holds no state. Every method reads DateTime.Now itself, so results follow the local clock
-    /// and the current culture at the moment of the call.
+    /// and the current culture at the moment of the call; [#filepath] gives the PDF folder setting.
     /// </summary>
     public class ReplaceMethods
     {
@@ -38,7 +38,7 @@ namespace JaldaRo
             {
                 if (reqData.ToLower().Trim() == "[#filepath]".ToLower())
                 {
-                    return DateTime.Now.ToString("filepath");
+                    return Program.pdffilepath;
                 }
                 else if (reqData.ToLower().Trim() == "[#date-mm-dd-yy]".ToLower())
                 {
@@ -173,7 +173,7 @@ namespace JaldaRo
                 }
                 else if (reqData.ToLower().Trim() == "[#DateTime-D-M-yyyy hh mm ss]".ToLower())
                 {
-                    return DateTime.Now.ToString("D-M-yyyy hh:mm:ss");
+                    return DateTime.Now.ToString("d-M-yyyy hh:mm:ss");
                 }
                 else if (reqData.ToLower().Trim() == "[#DateShort]".ToLower())
                 {
@@ -313,7 +313,7 @@ namespace JaldaRo
                 // boundary.
                 try
                 {
-                    reqData = Regex.Replace(reqData, Regex.Escape("[#filepath]"), DateTime.Now.ToString("filepath"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#filepath]"), Program.pdffilepath, RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
@@ -467,7 +467,7 @@ namespace JaldaRo
                 {
                     // This is the last step, so anything inserted by earlier steps is already part
                     // of the text it runs on.
-                    reqData = Regex.Replace(reqData, Regex.Escape("[#DateTime-D-M-yyyy hh mm ss]"), DateTime.Now.ToString("D-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#DateTime-D-M-yyyy hh mm ss]"), DateTime.Now.ToString("d-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
 
@@ -555,7 +555,7 @@ namespace JaldaRo
                 // does not stop the rest.
                 try
                 {
-                    reqData = Regex.Replace(reqData, Regex.Escape("[#filepath]"), DateTime.Now.ToString("filepath"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#filepath]"), Program.pdffilepath, RegexOptions.IgnoreCase);
                 }
                 catch { }
                 try
@@ -705,7 +705,7 @@ namespace JaldaRo
                 catch { }
                 try
                 {
-                    reqData = Regex.Replace(reqData, Regex.Escape("[#DateTime-D-M-yyyy hh mm ss]"), DateTime.Now.ToString("D-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
+                    reqData = Regex.Replace(reqData, Regex.Escape("[#DateTime-D-M-yyyy hh mm ss]"), DateTime.Now.ToString("d-M-yyyy hh:mm:ss"), RegexOptions.IgnoreCase);
                 }
                 catch { }
                 // This is the text after every step, including steps that found nothing to change.
