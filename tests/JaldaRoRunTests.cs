@@ -38,7 +38,8 @@ namespace Tests
             Assert.Equal("4217", Program.readPdfAndCheckGrammerPojo.grammer.staticGrammerPojo.invoice);
         }
 
-        private static (HttpListener, Task<string>) Listen(out string url)
+        private static (HttpListener, Task<string>) Listen(out string url, int status = 200,
+            string reply = "{\"Msg\":\"success\",\"Urls\":[{\"UrlNormal\":\"http://127.0.0.1/files/printed.pdf\"}]}")
         {
             int port = new System.Random().Next(20000, 40000);
             url = "http://127.0.0.1:" + port + "/api/Upload/";
@@ -49,7 +50,8 @@ namespace Tests
             {
                 HttpListenerContext context = listener.GetContext();
                 string body = new StreamReader(context.Request.InputStream, Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
-                byte[] answer = Encoding.UTF8.GetBytes("{\"Msg\":\"success\",\"Urls\":[{\"UrlNormal\":\"http://127.0.0.1/files/printed.pdf\"}]}");
+                byte[] answer = Encoding.UTF8.GetBytes(reply);
+                context.Response.StatusCode = status;
                 context.Response.ContentType = "application/json";
                 context.Response.OutputStream.Write(answer, 0, answer.Length);
                 context.Response.Close();
@@ -89,6 +91,20 @@ namespace Tests
             Assert.True(received.Wait(10000));
             Assert.Contains("%PDF", received.Result);
             Assert.Equal("http://127.0.0.1/files/printed.pdf", link);
+            listener.Stop();
+        }
+
+        [Fact]
+        public void RunHandsOnNoLinkWhenTheServerAnswersAnErrorPage()
+        {
+            string pdf = TestFiles.MakePdf(new[] { "Invoice No 47" });
+            var (listener, received) = Listen(out string url, 500, "<html><body>Internal Server Error</body></html>");
+            TestFiles.UseDatabase(UploadSettings("True", url));
+
+            string link = Program.Run(pdf);
+
+            Assert.True(received.Wait(10000));
+            Assert.Equal("", link);
             listener.Stop();
         }
 

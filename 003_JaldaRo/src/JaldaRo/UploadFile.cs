@@ -236,10 +236,9 @@ namespace JaldaRo
                     }
                     catch
                     {
-                        // Any parse or null failure, such as a non-JSON body or a missing Msg or
-                        // Urls, returns the raw body instead of an empty string. The caller
-                        // therefore cannot tell a link from an error body by type alone.
-                        return text4;
+                        // Any parse or null failure, such as a non-JSON error page or a missing
+                        // Msg or Urls, returns no link.
+                        return "";
                     }
                     // Reached when the JSON parsed but held no success or no Url. The notice after
                     // this block then fires a second time before the empty return.
