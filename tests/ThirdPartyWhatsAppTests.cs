@@ -69,8 +69,11 @@ namespace Tests
             Assert.Equal(new[] { "ConfirmSend:9876543210" }, dialogs);
         }
 
-        [Fact]
-        public void CampaignUrlKeepsTheMsgParameterName()
+        [Theory]
+        [InlineData("wotsappcampaign", "Hello", "phno=9876543210&msg=Hello")]
+        [InlineData("wotsappcampaign", "Bill #7 & Co\n$0", "phno=9876543210&msg=Bill%20%237%20%26%20Co%0A%240")]
+        [InlineData("botbonrixin", "Bill #7 & Co\n$0", "number=9876543210&text=Bill%20%237%20%26%20Co%0A%240")]
+        public void GatewayUrlCarriesTheWholeMessageUnderItsParameterName(string sender, string message, string query)
         {
             TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
             proxy.Start();
@@ -90,12 +93,19 @@ namespace Tests
             // passes nothing on.
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port);
 
-            new ThirdPartyWhatsApp().wotsappcampaign("9876543210", "Hello", "key1", "10");
+            if (sender == "wotsappcampaign")
+            {
+                new ThirdPartyWhatsApp().wotsappcampaign("9876543210", message, "key1", "10");
+            }
+            else
+            {
+                new ThirdPartyWhatsApp().botbonrixin("9876543210", message, "key1", "10");
+            }
 
             WebRequest.DefaultWebProxy = given;
             proxy.Stop();
             Assert.True(requestLine.Wait(5000));
-            Assert.EndsWith("phno=9876543210&msg=Hello HTTP/1.1", requestLine.Result);
+            Assert.EndsWith(query + " HTTP/1.1", requestLine.Result);
         }
     }
 }

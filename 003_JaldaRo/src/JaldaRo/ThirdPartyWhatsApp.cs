@@ -3716,7 +3716,7 @@ namespace JaldaRo
 
                 url = Regex.Replace(url, "APIKEY", apikey, RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "PHONE", number, RegexOptions.IgnoreCase);
-                url = Regex.Replace(url, "MSG", msg, RegexOptions.IgnoreCase);
+                url = Regex.Replace(url, "MSG", Uri.EscapeDataString(msg), RegexOptions.IgnoreCase);
 
 
                 var client = new RestClient(url);
@@ -3910,7 +3910,7 @@ namespace JaldaRo
 
                 url = Regex.Replace(url, "APIKEY", apikey, RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "PHONE", number, RegexOptions.IgnoreCase);
-                url = Regex.Replace(url, "MSG", msg, RegexOptions.IgnoreCase);
+                url = Regex.Replace(url, "MSG", Uri.EscapeDataString(msg), RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "DOCURL", pdfurl, RegexOptions.IgnoreCase);
 
                 var client = new RestClient(url);
@@ -4129,7 +4129,7 @@ namespace JaldaRo
 
                 url = Regex.Replace(url, "APIKEY", apikey, RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "PHONE", number, RegexOptions.IgnoreCase);
-                url = Regex.Replace(url, "MSG", msg);
+                url = Regex.Replace(url, "MSG", Uri.EscapeDataString(msg));
 
 
                 var client = new RestClient(url);
@@ -4296,7 +4296,7 @@ namespace JaldaRo
 
                 url = Regex.Replace(url, "APIKEY", apikey, RegexOptions.IgnoreCase);
                 url = Regex.Replace(url, "PHONE", number, RegexOptions.IgnoreCase);
-                url = Regex.Replace(url, "MSG", msg);
+                url = Regex.Replace(url, "MSG", Uri.EscapeDataString(msg));
                 url = Regex.Replace(url, "DOCURL", pdfurl, RegexOptions.IgnoreCase);
 
                 var client = new RestClient(url);
