@@ -1,11 +1,14 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 
 namespace JaldaRo
 {
     /// <summary>
-    /// Runs a command line through the system's shell, in the folder dir.
+    /// Runs a command line in the folder dir: its first word, or quoted text, is the program, found
+    /// in dir or on the path, and the rest its arguments. No shell reads the line, so text put into
+    /// it runs no further command.
     /// </summary>
     public class ExecuteCmd
     {
@@ -13,8 +16,18 @@ namespace JaldaRo
 
         private Process Start(string command, bool readOutput)
         {
-            bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
-            ProcessStartInfo info = new ProcessStartInfo(windows ? "cmd.exe" : "/bin/sh", (windows ? "/c " : "-c ") + (windows ? command : "'" + command.Replace("'", "'\\''") + "'"));
+            string line = command.Trim();
+            int end = line.StartsWith("\"") ? line.IndexOf('"', 1) + 1 : line.IndexOf(' ');
+            if (end <= 0)
+            {
+                end = line.Length;
+            }
+            string program = line.Substring(0, end).Trim('"');
+            if (File.Exists(Path.Combine(dir, program)))
+            {
+                program = Path.Combine(dir, program);
+            }
+            ProcessStartInfo info = new ProcessStartInfo(program, line.Substring(end).Trim());
             info.WorkingDirectory = dir;
             info.UseShellExecute = false;
             info.CreateNoWindow = true;
@@ -45,7 +58,8 @@ namespace JaldaRo
 
         public void ExecuteCommandAsync(string command)
         {
-            new Thread(() => ExecuteCommandSync(command)) { IsBackground = true }.Start();
+            // A program that cannot be started ends only this thread, as a shell's "not found" did.
+            new Thread(() => { try { ExecuteCommandSync(command); } catch { } }) { IsBackground = true }.Start();
         }
     }
 }
