@@ -237,15 +237,14 @@ namespace JaldaRo
                     catch
                     {
                         // Any parse or null failure, such as a non-JSON error page or a missing
-                        // Msg or Urls, returns no link.
-                        return "";
+                        // Msg or Urls, goes on to the failure notice below and returns no link.
                     }
-                    // Reached when the JSON parsed but held no success or no Url. The notice after
+                    // Reached when the answer did not parse or held no success or no Url. The notice after
                     // this block then fires a second time before the empty return.
                     try
                     {
                         InitNotification initNotification9 = new InitNotification();
-                        initNotification9.Init("Upload failed invalid respose.", "success", "right");
+                        initNotification9.Init("Upload failed invalid respose.", "danger", "right");
                     }
                     catch
                     {
@@ -266,7 +265,7 @@ namespace JaldaRo
                 try
                 {
                     InitNotification initNotification11 = new InitNotification();
-                    initNotification11.Init("Upload failed invalid respose.", "success", "right");
+                    initNotification11.Init("Upload failed invalid respose.", "danger", "right");
                 }
                 catch
                 {
