@@ -239,8 +239,8 @@ namespace JaldaRo
                         // Any parse or null failure, such as a non-JSON error page or a missing
                         // Msg or Urls, goes on to the failure notice below and returns no link.
                     }
-                    // Reached when the answer did not parse or held no success or no Url. The notice after
-                    // this block then fires a second time before the empty return.
+                    // Reached when the answer did not parse or held no success or no Url. The
+                    // notice after this block then fires a second time before the empty return.
                     try
                     {
                         InitNotification initNotification9 = new InitNotification();
